@@ -2,7 +2,6 @@ namespace NorneLin
 {
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using ProjectVariables;
     using System;
     using System.Collections.Generic;
     using System.Configuration;

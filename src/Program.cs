@@ -971,3 +971,15 @@ namespace NorneLin
         }
     }
 }
+
+namespace NorneLin
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new MainForm());
+        }
+    }
+}
