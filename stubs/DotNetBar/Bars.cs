@@ -19,6 +19,7 @@ namespace DevComponents.DotNetBar
 
         public Bar()
         {
+            Dock = DockStyle.None;
             GripStyle = ToolStripGripStyle.Hidden;
         }
 
