@@ -743,9 +743,8 @@ namespace NorneLin
                 _comboDaugtherAtMain[_comboMain]++;
                 int i = 0;
                 _comboDaugthersControls[_comboMain][_comboDaugthersIndex] = _comboCounter;
-                // The loop runs once per field of _comboContent[0], and each pass reads
-                // _comboData[...][i] with i fixed at zero, so the same item set is added once for
-                // every field.
+                // A daughter starts with the items of row 0, those of the main combo's first
+                // entry; the loop leaves after that row so the items are added once.
                 foreach (string comboField in _comboContent[0])
                 {
                     // Daughter content is taken from _comboData for this main combo and daughter
@@ -769,6 +768,7 @@ namespace NorneLin
                             _comboBoxExes[_comboCounter].Items.Add(contentField);
                         }
                     }
+                    break;
                 }
                 _outputControlDic.Add(_tag[index], _comboBoxExes[_comboCounter]);
                 _comboDaugthersIndex++;
