@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -48,6 +49,50 @@ namespace NorneLin.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Answers the next dialog of a kind (DialogForm: a file dialog, MessageBoxForm) once it shows.</summary>
+        public static void Answer(string kind, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == kind && f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Chooses a file in the dialog that a File > Open handler shows.</summary>
+        public static void ChooseFile(object owner, string handler, string path)
+        {
+            Answer("DialogForm", dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.")).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
+            Click(owner, handler);
+        }
+
+        /// <summary>Opens the shipped sample test program with File > Open.</summary>
+        public static void OpenSample(MainForm form)
+        {
+            ChooseFile(form, "_buttonItemToolBarOpenFile_Click", Path.Combine(Application.StartupPath, "Projects", "Sample_Program.xml"));
+        }
+
+        /// <summary>The control that a test program built for a tag.</summary>
+        public static T Control<T>(MainForm form, string tag) where T : Control
+        {
+            return (T)Get<System.Collections.Generic.Dictionary<string, Control>>(form, "_outputControlDic")[tag];
+        }
+
+        /// <summary>Presses a button that a test program built, as its Click does.</summary>
+        public static void Press(MainForm form, string tag)
+        {
+            Call(form, "MainFormButton_Click", Control<Control>(form, tag), EventArgs.Empty);
         }
 
         /// <summary>Picks the tests' phone in Communication settings and connects.</summary>
