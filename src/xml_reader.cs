@@ -45,7 +45,8 @@ namespace NorneLin
                 MemoryStream firstStream = new MemoryStream(File.ReadAllBytes("xmls/" + file.Name));
                 MemoryStream secondStream = encrypt.Decrypt(firstStream);
 
-                doc.Load(secondStream);
+                // The decrypted bytes are padded with NULs to the encrypted length.
+                doc.LoadXml(new StreamReader(secondStream).ReadToEnd().TrimEnd('\0'));
                 XmlAttributeCollection att = doc.DocumentElement.Attributes;
 
                 if (att.GetNamedItem("xmlID").Value == programId && att.GetNamedItem("phoneID").Value.Contains(phoneId))
