@@ -58,13 +58,13 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        /// <summary>Brings a tab's panel forward and hides the panels of the other tabs of its Bar.</summary>
+        /// <summary>Brings a shown tab's panel forward and hides the panels of the other tabs of its Bar.</summary>
         public new bool Selected
         {
             get { return Checked; }
             set
             {
-                if (!value || Page == null)
+                if (!value || Page == null || !Available)
                     return;
                 if (Owner != null)
                 {
