@@ -2692,6 +2692,7 @@ namespace NorneLin
             this.Controls.Add(this._toolBar);
             this.Controls.Add(this._menuBar);
             this.Name = "MainForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "NorneLin";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this._buttonItemOpenFile.Click += new System.EventHandler(this._buttonItemToolBarOpenFile_Click);
