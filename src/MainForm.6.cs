@@ -713,8 +713,8 @@ namespace NorneLin
             var p = new Process();
             if (vincenne)
             {
-                // The help file name is relative. With the working directory set to the startup
-                // folder, the file is looked up there and opened by its shell association.
+                // The help file lies in the startup folder and is opened by its shell
+                // association.
                 p.StartInfo.FileName = "Vincenne Help Project_V2.chm";
             }
             else
@@ -723,6 +723,8 @@ namespace NorneLin
             }
             var dir = System.Windows.Forms.Application.StartupPath;
             p.StartInfo.WorkingDirectory = dir;
+            // Mono looks a relative name up in the current directory, which Open moves to Projects.
+            p.StartInfo.FileName = Path.Combine(dir, p.StartInfo.FileName);
 
             
             p.Start();
