@@ -91,6 +91,7 @@ namespace NorneLin.Tests
         [Fact]
         public void TraceConsoleSendsReadsRepeatsQueriesAndClears()
         {
+            Phone.Reset();
             using (MainForm form = Ui.Open())
             {
                 Ui.Connect(form);
