@@ -16,12 +16,19 @@ namespace NorneLin.Tests
             return (string)Ui.Call(form, "UseFormatting", rule, reply, field);
         }
 
+        /// <summary>Calls a method whose last parameter is an out string and returns that string.</summary>
+        private static string Out(MainForm form, string method, params object[] args)
+        {
+            object[] all = new object[args.Length + 1];
+            args.CopyTo(all, 0);
+            typeof(MainForm).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, all);
+            return (string)all[args.Length];
+        }
+
         private static string Special(MainForm form, string tag, string send)
         {
-            object[] args = { tag, send, null };
-            typeof(MainForm).GetMethod("SpecialCommands", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(form, args);
-            return (string)args[2];
+            return Out(form, "SpecialCommands", tag, send);
         }
 
         private static string ComboValue(MainForm form, string tag)
@@ -88,21 +95,13 @@ namespace NorneLin.Tests
             using (MainForm form = Ui.Open())
             {
                 Ui.OpenSample(form);
-                Assert.Equal("SETTX 0x0 0x0 0", Reformat(form, "SetTx"));
+                Assert.Equal("SETTX 0x0 0x0 0", Out(form, "ReformatString", "SetTx"));
                 Ui.Get<Dictionary<string, string>>(form, "_comboValueDict").Remove("Channel");
-                Assert.Equal("SETTX 0x0 REPLACE1 REPLACE2", Reformat(form, "SetTx"));
+                Assert.Equal("SETTX 0x0 REPLACE1 REPLACE2", Out(form, "ReformatString", "SetTx"));
                 Ui.Get<Dictionary<string, string>>(form, "_serialDict")["VolumeSet"] = "SETVOL REPLACEH0";
                 Ui.Get<Dictionary<string, string>>(form, "_comboValueDict")["VolumeBox"] = "26";
-                Assert.Equal("SETVOL 0x001a", Reformat(form, "VolumeSet"));
+                Assert.Equal("SETVOL 0x001a", Out(form, "ReformatString", "VolumeSet"));
             }
-        }
-
-        private static string Reformat(MainForm form, string tag)
-        {
-            object[] args = { tag, null };
-            typeof(MainForm).GetMethod("ReformatString", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(form, args);
-            return (string)args[1];
         }
 
         [Fact]
