@@ -16,11 +16,6 @@ namespace NorneLin.Tests
             return Ui.Get<Calibrator_Component>(form, "calibrator_Component1");
         }
 
-        private static bool PhoneHas(string command)
-        {
-            return File.ReadAllLines(Phone.State).Any(l => l.StartsWith(command + "="));
-        }
-
         /// <summary>Start, Next at the Step, then the tester's reading typed at GetInput.</summary>
         private static void RunStandard(Calibrator_Component calibrator, string typed)
         {
@@ -60,8 +55,8 @@ namespace NorneLin.Tests
                 Assert.Equal("Pass", Ui.Get<Label>(calibrator, "passIndicator1").Text);
                 Assert.Equal("62", Ui.Get<Label>(calibrator, "ResultLabel12").Text);
                 Assert.Equal("60", Ui.Get<Label>(calibrator, "ResultLabel14").Text);
-                Assert.Equal("0x1F", File.ReadAllLines(Phone.State).Single(l => l.StartsWith("TXCALSET=")).Substring(9));
-                Assert.Equal("12", File.ReadAllLines(Phone.State).Single(l => l.StartsWith("RXCALSET=")).Substring(9));
+                Assert.Equal("0x1F", Phone.Value("TXCALSET"));
+                Assert.Equal("12", Phone.Value("RXCALSET"));
                 Assert.Contains("RXGAIN: 12, OK", Ui.Get<RichTextBox>(form, "_richTextBoxTraceOutput").Text);
             }
         }
@@ -81,7 +76,7 @@ namespace NorneLin.Tests
                 Assert.Equal("Pass", Ui.Get<Label>(calibrator, "passIndicator3").Text);
                 Assert.Equal("50", Ui.Get<Label>(calibrator, "ResultLabel11").Text);
                 Assert.Equal(Color.Red, Ui.Get<Label>(calibrator, "ResultLabel11").ForeColor);
-                Assert.False(PhoneHas("TXCALSET"));
+                Assert.Null(Phone.Value("TXCALSET"));
                 Assert.Same(Ui.Get<TabPage>(calibrator, "advance"), Ui.Get<System.Windows.Forms.TabControl>(calibrator, "tabControl1").SelectedTab);
             }
         }
@@ -98,7 +93,7 @@ namespace NorneLin.Tests
                 Assert.Equal("Pass", Ui.Get<Label>(calibrator, "passIndicator3").Text);
                 Assert.Equal("12", Ui.Get<Label>(calibrator, "ResultLabel21").Text);
                 Assert.Equal("", Ui.Get<Label>(calibrator, "ResultLabel11").Text);
-                Assert.False(PhoneHas("TXCALSET"));
+                Assert.Null(Phone.Value("TXCALSET"));
             }
         }
 

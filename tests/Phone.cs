@@ -35,6 +35,17 @@ namespace NorneLin.Tests
             File.Copy(Shipped, State, true);
         }
 
+        /// <summary>The value of one COMMAND=value line, as the phone has stored it.</summary>
+        public static string Value(string command)
+        {
+            foreach (string line in File.ReadAllLines(State))
+            {
+                if (line.StartsWith(command + "="))
+                    return line.Substring(command.Length + 1);
+            }
+            return null;
+        }
+
         /// <summary>Sets one COMMAND=value line of the state, as a user edits it.</summary>
         public static void Set(string command, string value)
         {
