@@ -2473,7 +2473,6 @@ namespace NorneLin
             // 
             this.calibrator_Component1.Location = new System.Drawing.Point(0, 0);
             this.calibrator_Component1.Name = "calibrator_Component1";
-            this.calibrator_Component1.Size = new System.Drawing.Size(420, 540);
             // 
             // _panelDockContainerCommunicationSettings
             // 

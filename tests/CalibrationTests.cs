@@ -108,7 +108,10 @@ namespace NorneLin.Tests
                 Ui.Call(calibrator, "button1_Click", calibrator, EventArgs.Empty);
                 Assert.True(panel.Visible);
                 Assert.StartsWith("Port is not Open", panel.Message);
-                panel.Controls.OfType<Button>().Single().PerformClick();
+                Button ok = panel.Controls.OfType<Button>().Single();
+                Assert.True(calibrator.ClientRectangle.Contains(panel.Bounds));
+                Assert.True(panel.ClientRectangle.Contains(ok.Bounds));
+                ok.PerformClick();
                 Assert.False(panel.Visible);
 
                 Ui.Connect(form);
