@@ -43,6 +43,12 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>A Bar takes its items' access keys only while Alt is held, not from plain typing.</summary>
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return (ModifierKeys & Keys.Alt) == Keys.Alt && base.ProcessMnemonic(charCode);
+        }
+
         /// <summary>The index of the selected one among the Bar's dock tabs.</summary>
         public int SelectedDockTab
         {

@@ -84,9 +84,11 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>Takes the keyboard focus to the item's Bar, away from a text box in it.</summary>
         public void Focus()
         {
-            Select();
+            if (Owner != null)
+                Owner.Focus();
         }
 
         protected override void OnClick(EventArgs e)
