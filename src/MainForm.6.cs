@@ -207,8 +207,8 @@ namespace NorneLin
 
                                     }
                                     // A device line containing "Error" stops the wait. It is
-                                    // caught just below and, not being a timeout, is traced and
-                                    // then returned as the reply with true.
+                                    // caught just below and, not being a timeout, is traced once
+                                    // and the read fails.
                                     if (recieve.Contains("Error"))
                                     {
                                         where = string.Format("Command failed due to : {0}", recieve);
@@ -228,10 +228,11 @@ namespace NorneLin
                     }
                     
 
-                    catch (Exception e)
+                    catch (Exception e) when (!(e is InvalidOperationException))
                     {
                         // Timeouts are recognised by the text of the exception message. The trace
-                        // gets a red notice, the caller gets an empty string and false.
+                        // gets a red notice, the caller gets an empty string and false. A closed
+                        // port goes on to the handler below.
                         if (e.Message.Contains("timed out"))
                         {
                             recieve = string.Format(_systemError, "...timeout when reading");
@@ -242,7 +243,8 @@ namespace NorneLin
                         else
                         {
                             _richTextBoxTraceOutput.Append(recieve);
-
+                            str = "";
+                            return false;
                 }
                     }
                    

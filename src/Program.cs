@@ -743,8 +743,9 @@ namespace NorneLin
                 }
                 i++;
             }
-            // With no ports listed, index 0 is out of range and the setter throws.
-            _comboBoxExComPortSelection.SelectedIndex = saveCount;
+            // With no ports listed, nothing is selected.
+            if (_comboBoxExComPortSelection.Items.Count > 0)
+                _comboBoxExComPortSelection.SelectedIndex = saveCount;
                                                 
             foreach (string s in Enum.GetNames(typeof(System.IO.Ports.Parity)))
             {
@@ -850,10 +851,10 @@ namespace NorneLin
                 }
                 catch (Exception ess)
                 {
-                    string error_txt = string.Format("Serial port occupied by other resource or does not exist ({0})", ess);
-                    // The original exception is folded into the message text and rethrown, so the
-                    // caller must handle it.
-                    throw new Exception(error_txt);
+                    string error_txt = string.Format("Serial port occupied by other resource or does not exist ({0})", ess.Message);
+                    _StatusBarLabelItem.Text = "Serial disconnected...";
+                    MessageBox.Show(error_txt);
+                    return;
                 }
             }
             else
@@ -965,6 +966,11 @@ namespace NorneLin
                 {
                     formattedString = string.Format(_systemError, "...timeout when writing");
                     temp = _beginRtf + "\\par\n" + formattedString;
+                    _richTextBoxTraceOutput.Append(formattedString);
+                }
+                else
+                {
+                    formattedString = string.Format(_systemError, "..." + ex.Message);
                     _richTextBoxTraceOutput.Append(formattedString);
                 }
             }

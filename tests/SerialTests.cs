@@ -85,6 +85,20 @@ namespace NorneLin.Tests
                 Assert.True(Ui.Get<SerialPort>(form, "_serialPort").IsOpen);
                 Ui.Click(form, "_buttonReleaseSerial_Click");
                 Assert.False(Ui.Get<SerialPort>(form, "_serialPort").IsOpen);
+
+                // A port that was listed and has gone since.
+                Ui.Get<ComboBoxEx>(form, "_comboBoxExComPortSelection").Items.Add("/dev/ttyUSB8");
+                string message = null;
+                Ui.Answer("MessageBoxForm", box =>
+                {
+                    message = Ui.Get<string>(box, "msgbox_text");
+                    box.Close();
+                });
+                Ui.Get<ComboBoxEx>(form, "_comboBoxExComPortSelection").SelectedItem = "/dev/ttyUSB8";
+                Ui.Click(form, "_buttonConnectSerialPort_Click");
+                Assert.StartsWith("Serial port occupied by other resource or does not exist", message);
+                Assert.False(Ui.Get<SerialPort>(form, "_serialPort").IsOpen);
+                Assert.Equal("Serial disconnected...", Ui.Get<LabelItem>(form, "_StatusBarLabelItem").Text);
             }
         }
 
@@ -109,6 +123,8 @@ namespace NorneLin.Tests
                 Ui.Click(form, "_buttonItemQuerySerial_Click");
                 Assert.Equal(new[] { "ITPV", "ITPV", "ITPV: NL-1000 ITP R1A, OK" },
                              trace.Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                // The second reply is read too, so that no later start finds it waiting.
+                Ui.Click(form, "_buttonItemReadSerial_Click");
                 Ui.Click(form, "_buttonReleaseSerial_Click");
             }
         }
