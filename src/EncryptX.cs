@@ -45,7 +45,11 @@ namespace NorneLin
             MemoryStream ms = new MemoryStream(EncryptedData);
             CryptoStream cs = new CryptoStream(ms, encryptor, CryptoStreamMode.Read);
             byte[] result = new byte[EncryptedData.Length];
-            cs.Read(result, 0, result.Length);
+            int length = 0;
+            int read;
+            while ((read = cs.Read(result, length, result.Length - length)) > 0)
+                length += read;
+            Array.Resize(ref result, length);
             ms.Close();
             cs.Close();
             return result;

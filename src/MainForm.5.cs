@@ -15,7 +15,7 @@ namespace NorneLin
 		/// Loads a test program chosen by the user: the root file lists part files, each part
 		/// file's panel definitions are read into the per-control arrays and built into its layout
 		/// panel, then the serial-port controls are enabled. Any failure while reading a part file
-		/// returns at once, leaving the serial controls disabled and reads and writes suspended.
+		/// or a panel ends the load with a message, leaving the serial controls disabled.
 		/// </summary>
 		private void _buttonItemToolBarOpenFile_Click(object sender, EventArgs e)
 		{
@@ -209,9 +209,9 @@ namespace NorneLin
 					}
 					catch (Exception)
 					{
-						// A part file that cannot be loaded or parsed aborts the whole load
-						// silently, without the message box shown by the outer handler.
-						return;
+						// A part file that cannot be loaded or parsed aborts the whole load with
+						// the message box shown by the outer handler.
+						throw;
 					}
 
 					XPathNavigator panelNavigator = _testProgramDoc.CreateNavigator();
@@ -237,16 +237,14 @@ namespace NorneLin
 						// number of controls.
 						int controlCount = controlIterator.Count;
 						// Starts at -1 so the first ControlIndex moves it to 0. A field that comes
-						// before any ControlIndex writes at index -1 and throws, which is caught
-						// below and ends that panel's parsing early.
+						// before any ControlIndex writes at index -1 and throws, which ends the
+						// load.
 						int controlIndex = -1;
 						int comboContentIndex = 0;
 						bool hasDaughters = false;
 						int comboDataIndex = 0;
-						// Collects every child value of the panel; more than 1000 values throws
-						// and ends parsing of that panel early.
-						string[] values = new string[1000];
-						int valueCount = 0;
+						// Collects every child value of the panel.
+						System.Collections.Generic.List<string> values = new System.Collections.Generic.List<string>();
 						_controlTypes = new string[controlCount];
 						_controlLabels = new string[controlCount];
 						_controlText = new string[controlCount];
@@ -675,10 +673,8 @@ namespace NorneLin
 												}
 												else
 												{
-													// Convert.ToInt16 restricts explicit timeouts to
-													// -32768..32767; a non-numeric or larger value
-													// throws and ends parsing of that panel.
-													_serialTimeout[controlIndex] = Convert.ToInt16(child.Value);
+													// A non-numeric value throws and ends the load.
+													_serialTimeout[controlIndex] = Convert.ToInt32(child.Value);
 												}
 											}
 											else
@@ -702,16 +698,16 @@ namespace NorneLin
 
 									// Every child value is recorded, including children the switch
 									// does not handle.
-									values[valueCount++] = child.Value;
+									values.Add(child.Value);
 								}
 							}
 						}
 						catch (Exception ex3)
 						{
-							// A parse error only stops reading the rest of this panel's controls.
-							// The panel is still built below from whatever was filled in, and
-							// unfilled entries stay null.
+							// A parse error ends the load with the outer handler's message, so no
+							// panel is built from half-filled entries.
 							Console.WriteLine(ex3.Message);
+							throw;
 						}
 
 						// Built after parsing, because PopulateLayoutPanel reads the per-control
@@ -747,6 +743,7 @@ namespace NorneLin
 			}
 			catch (Exception ex2)
 			{
+				_suspendSerialReadWrite = false;
 				MessageBox.Show("Error: Could not read file from disk. Original error: " + ex2.Message);
 			}
 		}

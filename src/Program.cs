@@ -61,9 +61,9 @@ namespace NorneLin
                     sr.BaseStream.Position = 0;
                     var sb = new StringBuilder();
                    
-                    // Reading stops at the first NUL character rather than at end of stream, so
+                    // Reading stops at the first NUL character or at the end of the stream, so
                     // anything after a NUL is dropped.
-                    while ((c = sr.Read()) != 0) 
+                    while ((c = sr.Read()) != 0 && c != -1)
                     {
                         sb.Append((char)c);
                     }
@@ -96,8 +96,7 @@ namespace NorneLin
                 // The leading spaces pad the revision label.
                 _labelItemTPRevision.Text = "    " + combStr;
                 // The array has fifteen slots, but the loop below fills only the first five Parts
-                // entries. Later entries are ignored, and unused slots stay null, yet the foreach
-                // still visits them.
+                // entries. Later entries are ignored, and the first unused slot ends the loading.
                 loadFiles = new string[15]; 
                 int cnt = 0;
                 while (files.MoveNext())
@@ -112,14 +111,14 @@ namespace NorneLin
                 // Load all Xml-files from Xml2Load.xml                
                 foreach (string str2 in loadFiles)
                 {
+                    if (str2 == null)
+                    {
+                        break;
+                    }
                     try
                     {
                         ms.Flush();
                         ms = new MemoryStream();
-                        // When str2 is null, the path ends in a backslash, so the load throws and
-                        // the catch returns. Panels from the earlier files stay built, but the
-                        // default check-box and radio values and the serial buttons below are
-                        // never set.
                         string current_xml_file = projectsDir + "\\" + str2;
                         if (_cryptedOrNot.Checked)
                         {
@@ -144,7 +143,7 @@ namespace NorneLin
                             sr.BaseStream.Position = 0;
                             var sb = new StringBuilder();
 
-                            while ((c = sr.Read()) != 0)
+                            while ((c = sr.Read()) != 0 && c != -1)
                             {
                                 sb.Append((char)c);
                             }
@@ -156,9 +155,8 @@ namespace NorneLin
                     }
                     catch (Exception ex)
                     {
-                        string.Format("File not found exception : {0}", ex);
-                        // Any failure on one part file ends the whole load here, and the formatted
-                        // message is discarded.
+                        // Any failure on one part file ends the whole load here.
+                        MessageBox.Show(string.Format("File not found exception : {0}", ex));
                         return;
                     }
                     navigator = _testProgramDoc.CreateNavigator();
@@ -195,10 +193,8 @@ namespace NorneLin
                         int currentDaugthers = 0;
 
                         
-                        // This holds every child value of the panel in order. The 1001st value
-                        // throws, and that lands in the catch below.
-                        string[] allstr = new string[1000];
-                        int cstr = 0;
+                        // This holds every child value of the panel in order.
+                        System.Collections.Generic.List<string> allstr = new System.Collections.Generic.List<string>();
                         // These arrays are sized to the number of items in this group and are
                         // rebuilt for every group. Values from the previous panel are gone once
                         // PopulateLayoutPanel has run.
@@ -649,10 +645,8 @@ namespace NorneLin
                                                 }
                                                 else
                                                 {
-                                                    // Explicit timeouts must fit a 16-bit signed value
-                                                    // (up to 32767 ms). Larger or non-numeric text
-                                                    // throws, which skips the rest of the panel.
-                                                    _serialTimeout[groupCounter] = Convert.ToInt16(GetXpathNodes.Value);
+                                                    // Non-numeric text throws, which ends the load.
+                                                    _serialTimeout[groupCounter] = Convert.ToInt32(GetXpathNodes.Value);
                                                 }
                                             }
                                             else
@@ -677,15 +671,16 @@ namespace NorneLin
                                     }
                                     // Every child value is recorded, including unknown elements
                                     // and the FALSE markers.
-                                    allstr[cstr++] = GetXpathNodes.Value;
+                                    allstr.Add(GetXpathNodes.Value);
                                 }                                
                             }                                                        
                         }
                         catch (Exception ex)
                         {
-                            // A failure part way through a group is only written to the console.
-                            // The panel is still populated with whatever was gathered.
+                            // A failure part way through a group ends the load with the outer
+                            // message, so no panel is built from what was gathered.
                             Console.WriteLine(ex.Message);
+                            throw;
                         }
                         // The panel is built after each group, using the control chosen by that
                         // group's first item.

@@ -45,8 +45,7 @@ namespace NorneLin
                 MemoryStream firstStream = new MemoryStream(File.ReadAllBytes("xmls/" + file.Name));
                 MemoryStream secondStream = encrypt.Decrypt(firstStream);
 
-                // The decrypted bytes are padded with NULs to the encrypted length.
-                doc.LoadXml(new StreamReader(secondStream).ReadToEnd().TrimEnd('\0'));
+                doc.Load(secondStream);
                 XmlAttributeCollection att = doc.DocumentElement.Attributes;
 
                 if (att.GetNamedItem("xmlID").Value == programId && att.GetNamedItem("phoneID").Value.Contains(phoneId))

@@ -25,6 +25,7 @@ namespace NorneLin.Tests
                 foreach (string name in Sample)
                     Ui.ChooseFile(form, "_buttonItemDecrypt_Click", Path.Combine(folder, name));
                 Assert.StartsWith("<?xml", File.ReadAllText(Path.Combine(folder, "Sample_Program.xml")));
+                Assert.EndsWith("</Parts>", File.ReadAllText(Path.Combine(folder, "Sample_Program.xml")).TrimEnd('\r', '\n'));
 
                 Ui.Get<CheckBoxItem>(form, "_cryptedOrNot").Checked = true;
                 Ui.ChooseFile(form, "_buttonItemToolBarOpenFile_Click", Path.Combine(folder, "Sample_Program.xml"));
