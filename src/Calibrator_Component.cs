@@ -808,11 +808,11 @@ namespace NorneLin
 
                                                                             // When the value has fewer digits than the range
                                                                             // end, the digits above start are sent. For example,
-                                                                            // 0x5A with "1-3" sends 0x5. If it has fewer digits
-                                                                            // than start, 0x0 is sent.
+                                                                            // 0x5A with "1-3" sends 0x5. If it has no digits
+                                                                            // from start on, 0x0 is sent.
                                                                             if (strh.Length < stopp)
                                                                             {
-                                                                                if (strh.Length < start)
+                                                                                if (strh.Length <= start)
                                                                                 {
                                                                                     str += "0x0";
                                                                                 }
@@ -971,12 +971,21 @@ namespace NorneLin
                                         sendWithoutText(xmlProcessNode.InnerText);
 
                                         // The Kill node gives its own timeout for the
-                                        // acknowledgement. After that, reads in this run wait only
-                                        // 1000 ms, until the next processHandler call resets the
-                                        // timeout.
+                                        // acknowledgement; without one the run has failed. After
+                                        // that, reads in this run wait only 1000 ms, until the next
+                                        // processHandler call resets the timeout.
                                         port.ReadTimeout = Convert.ToInt32(xmlProcessNode.Attributes.GetNamedItem("timeoutInMs").Value);
 
-                                        port.ReadTo("TP,OK\r\n");
+                                        try
+                                        {
+                                            port.ReadTo("TP,OK\r\n");
+                                        }
+                                        catch (TimeoutException)
+                                        {
+                                            communicationFailed = true;
+                                            textBox.SelectionColor = Color.Red;
+                                            textBox.SelectedText = "...timeout when reading\r\n\r\n";
+                                        }
                                         port.ReadTimeout = 1000;
                                         break;
                                     }

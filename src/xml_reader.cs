@@ -48,7 +48,7 @@ namespace NorneLin
                 doc.Load(secondStream);
                 XmlAttributeCollection att = doc.DocumentElement.Attributes;
 
-                if (att.GetNamedItem("xmlID").Value == programId && att.GetNamedItem("phoneID").Value.Contains(phoneId))
+                if (att.GetNamedItem("xmlID").Value == programId && att.GetNamedItem("phoneID").Value == phoneId)
                 {
                     HeadTitles[0] = att.GetNamedItem("xmlID").Value;
                     phoneID = att.GetNamedItem("phoneID").Value;

@@ -55,7 +55,7 @@ namespace NorneLin.Tests
                 Assert.Equal("Pass", Ui.Get<Label>(calibrator, "passIndicator1").Text);
                 Assert.Equal("62", Ui.Get<Label>(calibrator, "ResultLabel12").Text);
                 Assert.Equal("60", Ui.Get<Label>(calibrator, "ResultLabel14").Text);
-                Assert.Equal("0x1F", Phone.Value("TXCALSET"));
+                Assert.Equal("0x0,0x1F", Phone.Value("TXCALSET"));
                 Assert.Equal("12", Phone.Value("RXCALSET"));
                 Assert.Contains("RXGAIN: 12, OK", Ui.Get<RichTextBox>(form, "_richTextBoxTraceOutput").Text);
             }
@@ -94,6 +94,12 @@ namespace NorneLin.Tests
                 Assert.Equal("12", Ui.Get<Label>(calibrator, "ResultLabel21").Text);
                 Assert.Equal("", Ui.Get<Label>(calibrator, "ResultLabel11").Text);
                 Assert.Null(Phone.Value("TXCALSET"));
+
+                // The phone answers KILL without the restart acknowledgement.
+                File.AppendAllText(Phone.State, "KILL=busy\n");
+                Ui.Call(calibrator, "button3_Click", calibrator, EventArgs.Empty);
+                Assert.Equal("Fail", Ui.Get<Label>(calibrator, "passIndicator3").Text);
+                Assert.True(Ui.Get<Button>(calibrator, "button3").Enabled);
             }
         }
 
