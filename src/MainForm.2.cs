@@ -399,8 +399,10 @@ namespace NorneLin
 
             settingsWriter.WriteStartElement("Configuration");
             settingsWriter.WriteStartElement("Settings");
-            _location = this.Location.X.ToString() + ";" + Location.Y.ToString();
-            _size = this.Size.Width.ToString() + ";" + Size.Height.ToString(); 
+            // A minimized window is saved at the place and size it is restored to.
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            _location = bounds.X.ToString() + ";" + bounds.Y.ToString();
+            _size = bounds.Width.ToString() + ";" + bounds.Height.ToString(); 
 
             settingsWriter.WriteElementString("Location", _location);
             settingsWriter.WriteElementString("Size", _size);
@@ -712,13 +714,12 @@ namespace NorneLin
                 }
                 else if (_comboContent[0][0] == "Ranged")
                 {
-                    // The step of 0.1 is added as a double, so rounding error builds up and the
-                    // last value can fall just above the end and be dropped; each value is shown
-                    // with two decimals, e.g. 1.0 to 1.3 gives "1.00", "1.10", "1.20" and maybe
-                    // "1.30".
-                    for (double i = System.Convert.ToDouble(_comboContent[0][1]);
-                        i <= System.Convert.ToDouble(_comboContent[0][2]);
-                        i += 0.1)
+                    // The step of 0.1 is added as a decimal, so no rounding error builds up; each
+                    // value is shown with two decimals, e.g. 1.0 to 1.3 gives "1.00", "1.10",
+                    // "1.20" and "1.30".
+                    for (decimal i = System.Convert.ToDecimal(_comboContent[0][1]);
+                        i <= System.Convert.ToDecimal(_comboContent[0][2]);
+                        i += 0.1m)
                     {
                         string x = String.Format("{0:F}", i);
                         _comboBoxExes[_comboCounter].Items.Add(x);
@@ -941,9 +942,10 @@ namespace NorneLin
                             }
                         }
                     }
-                    else if (e.KeyChar != '.')
+                    else if (e.KeyChar != '.' && e.KeyChar != '\b')
                     {
                         txtControl.Clear();
+                        e.Handled = true;
                     }
                 }
             }

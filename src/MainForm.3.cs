@@ -771,16 +771,19 @@ namespace NorneLin
 
                                 ComboBoxEx backer = itemX as ComboBoxEx;
 
-                                if (itemX != null)
+                                if (backer != null)
                                 {
                                     int selIndex = backer.SelectedIndex;
                                 }
 
                                 ComboBoxEx dependant = itemY as ComboBoxEx;
+                                // A target that is not a combo has no index to set.
+                                if (dependant == null)
+                                    continue;
 
                                 // When the dependent list names a combo, every target copies that
                                 // combo's selection, and the arguments are ignored.
-                                if (itemX != null)
+                                if (backer != null)
                                 {
                                     dependant.SelectedIndex = backer.SelectedIndex;
                                 }

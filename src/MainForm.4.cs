@@ -455,12 +455,12 @@ namespace NorneLin
                     // separated by ';', one rule per control in the same order.
                     outVal = tmpOut.Split(',');
                     int formCont = 0;
-                    tempFormatingString.Replace("/;", "@@");
+                    tempFormatingString = tempFormatingString.Replace("/;", "@@");
                     formatingArray = tempFormatingString.Split(';');
 
                     for (int R = 0; R < formatingArray.Length; R++)
                     {
-                        formatingArray[R].Replace("@@", " ;");
+                        formatingArray[R] = formatingArray[R].Replace("@@", " ;");
                     }
 
                     foreach (string output in outVal)
@@ -503,7 +503,7 @@ namespace NorneLin
                                             toSizeVal = sup.Split(',');
                                         }
                                     }
-                                    if (toSizeVal != null)
+                                    if (toSizeVal != null && pnlHoldParam != null)
                                     {
                                         Size toSize = new Size(Convert.ToInt32(toSizeVal[0]), Convert.ToInt32(toSizeVal[1]));
                                         string holdText = pnlHoldParam.Text;
@@ -642,6 +642,7 @@ namespace NorneLin
                                             }
                                             txtControl.Text = singleOut;
                                             txtControl.Font = tfont;
+                                            exOldFont.Dispose();
                                         }
                                         catch (Exception E)
                                         {
@@ -720,7 +721,7 @@ namespace NorneLin
                 {
                     outVal = recievedValue.Split('_');
                     recievedValue = outVal[recIndex];
-                    formattingRule.Replace("/@", "&&");
+                    formattingRule = formattingRule.Replace("/@", "&&");
                     multistring = formattingRule.Split('@');
                 }
                 catch (Exception E)
@@ -729,7 +730,7 @@ namespace NorneLin
                 }
                 for (r = 0; r < multistring.Length; r++)
                 {
-                    multistring[r].Replace("&&", " @");
+                    multistring[r] = multistring[r].Replace("&&", " @");
                 }
                 hold = "";
                 tmpRecieved = "";

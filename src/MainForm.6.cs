@@ -362,9 +362,9 @@ namespace NorneLin
         private void _textBoxXSerialTimeout_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            // Digits pass through unchanged. Enter applies the value, and any other key empties
-            // the box.
-            if (RegExHelper.IsInteger(Convert.ToString(e.KeyChar)))
+            // Digits and backspace pass through unchanged. Enter applies the value, and any other
+            // key empties the box.
+            if (RegExHelper.IsInteger(Convert.ToString(e.KeyChar)) || e.KeyChar == '\b')
             {
                 return;
             }
@@ -394,6 +394,7 @@ namespace NorneLin
             else
             {
                 _textBoxXSerialTimeout.Clear();
+                e.Handled = true;
             }
         }
         private void _tableLayoutPanelFmRadio_Paint(object sender, PaintEventArgs e)

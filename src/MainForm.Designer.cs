@@ -166,12 +166,15 @@ namespace NorneLin
                                 previousIndex = senderComboSend.SelectedIndex;
                                 if (senderComboSend.SelectedIndex != _comboValue)
                                 {
+                                    // Setting the index runs this handler again, which handles the combos.
                                     if (senderComboSend.SelectedIndex == -1)
                                     {
                                         senderComboSend.SelectedIndex = _comboValue;
                                     }
-                                 
-                                    HandleComboBoxes(senderComboSend, i);
+                                    else
+                                    {
+                                        HandleComboBoxes(senderComboSend, i);
+                                    }
                                 }
                                 _manuallyChangedCombo = false;
                             }
@@ -639,12 +642,12 @@ namespace NorneLin
                                 writeStringTotal += "_";
                                 counter++;
                             }
-                            UseReadValue(input, writeStringTotal);
+                            UseReadValue(splitter, writeStringTotal);
                         }
                         else
                         {
                             QuerySerial(send, out rec, timeOutValue, recieve);
-                            UseReadValue(input, rec);
+                            UseReadValue(splitter, rec);
                         }
 
 

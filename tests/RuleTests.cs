@@ -52,6 +52,22 @@ namespace NorneLin.Tests
         }
 
         [Fact]
+        public void EscapedSeparatorsStayInTheirRule()
+        {
+            using (MainForm form = Ui.Open())
+            {
+                Assert.Equal("b", Format(form, "SPLIT/@@DISPLAY1@STRING", "a@b"));
+
+                Ui.OpenSample(form);
+                Ui.Get<Dictionary<string, string>>(form, "_outputDic")["ReadRssi"] = "TxBox,RssiBox";
+                Ui.Get<Dictionary<string, string>>(form, "_outputFormatting")["ReadRssi"] = "SPLIT/;@DISPLAY1@STRING;STRING";
+                Ui.Call(form, "UseReadValue", "ReadRssi", "a;b_c");
+                Assert.Equal("b", Ui.Control<TextBoxX>(form, "TxBox").Text);
+                Assert.Equal("c", Ui.Control<TextBoxX>(form, "RssiBox").Text);
+            }
+        }
+
+        [Fact]
         public void LimitAndTruthRulesGiveTheVerdict()
         {
             using (MainForm form = Ui.Open())
