@@ -503,13 +503,13 @@ namespace NorneLin
                                             toSizeVal = sup.Split(',');
                                         }
                                     }
-                                    if (toSizeVal != null && pnlHoldParam != null)
+                                    if (toSizeVal != null)
                                     {
                                         Size toSize = new Size(Convert.ToInt32(toSizeVal[0]), Convert.ToInt32(toSizeVal[1]));
-                                        string holdText = pnlHoldParam.Text;
-                                        pnlHoldParam.Multiline = true;
                                         if (pnlHoldParam != null)
                                         {
+                                            string holdText = pnlHoldParam.Text;
+                                            pnlHoldParam.Multiline = true;
                                             pnlHoldParam.Size = toSize;
                                             pnlHoldParam.Text = holdText;
                                             super = true;
