@@ -243,86 +243,25 @@ namespace NorneLin
         #region private_fields
         #region static_strings
         /// <summary>
-        /// RTF header used as the prefix of the trace output. The colour table starts with an empty
-        /// entry, so \cf0 means the default colour and the explicit colours are numbered from 1.
-        /// \cf1 is blue (0,0,255), \cf2 is red (200,0,0), \cf3 is green (0,150,0) and \cf4 is
-        /// (218,112,214). Any \cfN marker written into the trace picks its colour by this order.
-        /// Reordering or removing an entry changes the colour of every marker that uses it. \fs16
-        /// is given in half-points, so the text is 8 pt Consolas.
+        /// The trace's RTF header pieces, its entry templates and the names CheckControlType
+        /// returns; the static constructor sets them.
         /// </summary>
-        private static string _beginRtf1 = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Consolas;}}"
-                                           + "{\\colortbl ;\\red0\\green0\\blue255;\\red200\\green0\\blue0;\\red0\\green150\\blue0;"
-                                           + "\\red218\\green112\\blue214;}\\viewkind4\\uc1\\pard\\f0\\fs16 ";
-
-        /// <summary>
-        /// This header has the same text as _beginRtf1. A \cfN index written after any of these
-        /// headers gives the same colour only while their colour tables stay identical.
-        /// </summary>
-        private static string _beginRtf2 = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Consolas;}}"
-                                           + "{\\colortbl ;\\red0\\green0\\blue255;\\red200\\green0\\blue0;\\red0\\green150\\blue0;"
-                                           + "\\red218\\green112\\blue214;}\\viewkind4\\uc1\\pard\\f0\\fs16 ";
-        /// <summary>
-        /// This is the same header text as _beginRtf1, so the colour indices mean the same thing
-        /// after it.
-        /// </summary>
-        private static string _beginRtf3 = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Consolas;}}"
-                                           + "{\\colortbl ;\\red0\\green0\\blue255;\\red200\\green0\\blue0;\\red0\\green150\\blue0;"
-                                           + "\\red218\\green112\\blue214;}\\viewkind4\\uc1\\pard\\f0\\fs16 ";
-        /// <summary>
-        /// This is the same header text as _beginRtf1, so the colour indices mean the same thing
-        /// after it.
-        /// </summary>
-        private static string _beginRtf4 = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Consolas;}}"
-                                           + "{\\colortbl ;\\red0\\green0\\blue255;\\red200\\green0\\blue0;\\red0\\green150\\blue0;"
-                                           + "\\red218\\green112\\blue214;}\\viewkind4\\uc1\\pard\\f0\\fs16 ";
-        /// <summary>
-        /// This is the same header text as _beginRtf1, so the colour indices mean the same thing
-        /// after it.
-        /// </summary>
-        private static string _beginRtf5 = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Consolas;}}"
-                                           + "{\\colortbl ;\\red0\\green0\\blue255;\\red200\\green0\\blue0;\\red0\\green150\\blue0;"
-                                           + "\\red218\\green112\\blue214;}\\viewkind4\\uc1\\pard\\f0\\fs16 ";
-        /// <summary>
-        /// This is the same header text as _beginRtf1, so the colour indices mean the same thing
-        /// after it.
-        /// </summary>
-        private static string _beginRtf6 = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2057{\\fonttbl{\\f0\\fnil\\fcharset0 Consolas;}}"
-                                           + "{\\colortbl ;\\red0\\green0\\blue255;\\red200\\green0\\blue0;\\red0\\green150\\blue0;"
-                                           + "\\red218\\green112\\blue214;}\\viewkind4\\uc1\\pard\\f0\\fs16 ";
-        /// <summary>
-        /// This starts empty, so it adds no RTF header until something assigns one.
-        /// </summary>
-        private static string _beginRtf = "";
-        /// <summary>
-        /// This marker starts a new paragraph with the label in colour 1 (blue), then switches back
-        /// to \cf0. Text that follows is therefore in the default colour and not in the label
-        /// colour.
-        /// </summary>
-        private static string _serialWrite = "\\cf1\\par[Serial Write]\\n \\cf0\\par";
-
-        /// <summary>
-        /// This has the same layout as the write marker: a blue label, then a return to the default
-        /// colour, so read and write blocks look alike in the trace.
-        /// </summary>
-        private static string _serialRead = "\\cf1\\par[Serial Read]\\n \\cf0\\par";
-
-        /// <summary>
-        /// This also uses colour 1 and not the red entry, so it is styled the same as the serial
-        /// labels.
-        /// </summary>
-        private static string _systemError = "\\cf1\\par[System Error]\\n \\cf0\\par";
-
-        private static string _controlTypeRadio = "Radio";
-
-        private static string _controlTypeCheck = "Check";
-
-        private static string _controlTypeCombo = "Combo";
-
-        private static string _controlTypeButton = "Button";
-
-        private static string _controlTypeBar = "Bar";
-
-        private static string _controlTypeTextBox = "TextBox";
+        private static string _beginRtf1;
+        private static string _beginRtf2;
+        private static string _beginRtf3;
+        private static string _beginRtf4;
+        private static string _beginRtf5;
+        private static string _beginRtf6;
+        private static string _beginRtf;
+        private static string _serialWrite;
+        private static string _serialRead;
+        private static string _systemError;
+        private static string _controlTypeRadio;
+        private static string _controlTypeCheck;
+        private static string _controlTypeCombo;
+        private static string _controlTypeButton;
+        private static string _controlTypeBar;
+        private static string _controlTypeTextBox;
 
         /// <summary>
         /// This is false until a text change completes.
