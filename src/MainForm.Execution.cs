@@ -142,7 +142,7 @@ namespace NorneLin
                     }
                     if (_commingFromLostFocus)
                     {
-                        if (!RegExHelper.IsInteger(Convert.ToString(senderComboSend.Text)))
+                        if (!RegExHelper.IsInteger(senderComboSend.Text))
                         {
                             _commingFromLostFocus = false;
                             _manuallyChangedCombo = false;
@@ -206,7 +206,7 @@ namespace NorneLin
             {
                 _delayWrite = _trippleDelay;
 
-                SetComboValue(Convert.ToString(_comboBoxExes[index].Tag), Convert.ToInt32(comboBox.SelectedIndex),
+                SetComboValue(Convert.ToString(_comboBoxExes[index].Tag), comboBox.SelectedIndex,
                     -1);
 
                 if (_comboDaugtherAtMain[_indexMain[index]] > 0)
@@ -245,7 +245,7 @@ namespace NorneLin
                             _comboValueDict.Remove(Convert.ToString(_comboBoxExes[daughterIndex].Tag));
 
                         SetComboValue(Convert.ToString(_comboBoxExes[daughterIndex].Tag),
-                            Convert.ToInt32(_comboBoxExes[daughterIndex].SelectedIndex), oldIndex);
+                            _comboBoxExes[daughterIndex].SelectedIndex, oldIndex);
                     }
                     ComboExecuteSecondary(index);
                     return;
@@ -260,7 +260,7 @@ namespace NorneLin
             }
             else
             {
-                var sValue = Convert.ToString(comboBox.Text);
+                var sValue = comboBox.Text;
                 var iValue = Convert.ToInt32(sValue);
                 if (iValue < 0 )
                 {
@@ -277,7 +277,7 @@ namespace NorneLin
                     throw new Exception(error);
                 }
                 var mother = control as ComboBoxEx;
-                var index2 = Convert.ToInt32(mother.SelectedIndex);
+                var index2 = mother.SelectedIndex;
 
                 SetComboValue(Convert.ToString(_comboBoxExes[index].Tag),iValue, index2);
 
@@ -395,8 +395,7 @@ namespace NorneLin
             var asChk = ctrl as CheckBoxX;
             if (asChk != null)
             {
-                var asRadio = ctrl as CheckBoxX;
-                if (asRadio.CheckBoxStyle == eCheckBoxStyle.CheckBox)
+                if (asChk.CheckBoxStyle == eCheckBoxStyle.CheckBox)
                 {
                     return _controlTypeCheck;
                 }

@@ -337,9 +337,9 @@ namespace NorneLin
                         // replaced by an empty string.
                         if (rc != null)
                         {
-                            if ((inControl as CheckBoxX).CheckBoxStyle == eCheckBoxStyle.RadioButton)
+                            if (rc.CheckBoxStyle == eCheckBoxStyle.RadioButton)
                             {
-                                if (!(inControl as CheckBoxX).Checked)
+                                if (!rc.Checked)
                                 {
                                     listComVal = "";
                                 }
@@ -568,10 +568,9 @@ namespace NorneLin
                                     // For a combo box the formatted result must be an integer, and
                                     // it is used as the selected index. Any failure is thrown
                                     // again with the original exception's text.
-                                    ComboBoxEx sRecieved = muT as ComboBoxEx;
                                     try
                                     {
-                                        sRecieved.SelectedIndex = Convert.ToInt32(UseFormatting(tempFormatingString, recievedValue, 0));
+                                        cControl.SelectedIndex = Convert.ToInt32(UseFormatting(tempFormatingString, recievedValue, 0));
                                     }
                                     catch (Exception E)
                                     {
@@ -669,8 +668,7 @@ namespace NorneLin
                                 // index, so the reply must be an integer.
                                 if (comboBox)
                                 {
-                                    ComboBoxEx cBox = muT as ComboBoxEx;
-                                    cBox.SelectedIndex = Convert.ToInt32(recievedValue);
+                                    cControl.SelectedIndex = Convert.ToInt32(recievedValue);
                                 }
                                 else
                                 {

@@ -277,7 +277,7 @@ namespace NorneLin
         // handler of buttonItem. IT writes the string in the textbox to the serial port
         private void _buttonItemSendSerial_Click(object sender, EventArgs e)
         {
-            string entry = _textBoxItemWriteSerialCommands.TextBox.Text.ToString();
+            string entry = _textBoxItemWriteSerialCommands.TextBox.Text;
             WriteSerial(entry);
             // The sent text is kept so the repeat and query buttons can reuse it.
             _undoString = entry;
@@ -329,7 +329,7 @@ namespace NorneLin
                 if (c == '\r')
                 {
                     
-                    string entry = _textBoxItemWriteSerialCommands.TextBox.Text.ToString();
+                    string entry = _textBoxItemWriteSerialCommands.TextBox.Text;
 
                     WriteSerial(entry);
                     _undoString = entry;
@@ -346,7 +346,7 @@ namespace NorneLin
 
         private void _buttonItemQuerySerial_Click(object sender, EventArgs e)
         {
-            string entry = _textBoxItemWriteSerialCommands.TextBox.Text.ToString();
+            string entry = _textBoxItemWriteSerialCommands.TextBox.Text;
             // An empty box repeats the last command, then waits for one line using the global
             // timeout.
             if (entry == "")
@@ -745,7 +745,7 @@ namespace NorneLin
         {
             Encryptor encryptor;
             var opFileDlg = new OpenFileDialog();
-            var inputStream = (Stream)null;
+            Stream inputStream;
             MemoryStream streamInput;
             MemoryStream streamOutput;
             // Sets the process current directory to the Projects folder next to the executable, so
@@ -776,7 +776,6 @@ namespace NorneLin
                     streamOutput = new MemoryStream();
                     byte[] storeStreamInput = null;
                     byte[] storeStreamOutput = null;
-                    inputStream = null;
                     inputStream = File.Open(s, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
 
                     //Store the chars in the stream into a byte array, unsing the length of the file stream.
@@ -813,7 +812,7 @@ namespace NorneLin
         {
             Encryptor encryptor;
             var opFileDlg = new OpenFileDialog();
-            var inputStream = (Stream)null;
+            Stream inputStream;
             MemoryStream streamInput;
             MemoryStream streamOutput;
             var currentDir = Path.Combine(new FileInfo(Assembly.GetExecutingAssembly().Location).DirectoryName, "Projects");
@@ -836,7 +835,6 @@ namespace NorneLin
                     encryptor = new Encryptor();
                     streamInput = new MemoryStream();
                     streamOutput = new MemoryStream();
-                    inputStream = null;
                     inputStream = File.Open(s, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
 
                     //Store the chars in the stream into a byte array, unsing the lenth of the file stream.
@@ -876,8 +874,7 @@ namespace NorneLin
             var streamInput = new MemoryStream();
             decryptedFile = new MemoryStream();
 
-            var inputStream = (Stream)null;
-            inputStream = File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            Stream inputStream = File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
             try
             {
                 encryptor = new Encryptor();
@@ -917,9 +914,7 @@ namespace NorneLin
         /// </summary>
         private void  LoadWithoutDecrypt(out System.IO.MemoryStream fileStream, string fileName)
         {
-            var inputStream = (Stream)null;
-            
-            inputStream = File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            Stream inputStream = File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
             try
             {
                 fileStream = new MemoryStream();

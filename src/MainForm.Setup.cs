@@ -610,14 +610,14 @@ namespace NorneLin
             _checkCheckBoxes[_checkBoxesCounter].TabIndex = _totalControlCounter;
             _checkCheckBoxes[_checkBoxesCounter].Text = _controlText[index];
             _checkCheckBoxes[_checkBoxesCounter].Tag = _tag[index];
-            string key = Convert.ToString(_tag[index]);
+            string key = _tag[index];
             string value = _serialCommands[index];
             key += "ON";
             onCommandArray = value.Split('_');
             // The ON/OFF keys share _checkBoxSerial with no other prefix, so a tag ending in a way
             // that matches another tag plus "ON" or "OFF" would make Add throw.
             _checkBoxSerial.Add(key, onCommandArray[0]);
-            key = Convert.ToString(_tag[index]);
+            key = _tag[index];
             key += "OFF";
             _checkBoxSerial.Add(key, onCommandArray[1]);
 

@@ -87,7 +87,7 @@ namespace NorneLin
                 string combStr = "";
                 while (sited.MoveNext())
                 {
-                    var nav = ((System.Xml.XPath.XPathNavigator) (sited.Current.Clone()));
+                    var nav = sited.Current.Clone();
                     if (nav.GetAttribute("file", "") != "") 
                     { 
                         combStr += nav.GetAttribute("file", "");
@@ -101,7 +101,7 @@ namespace NorneLin
                 int cnt = 0;
                 while (files.MoveNext())
                 {
-                    var nav = ((System.Xml.XPath.XPathNavigator) (files.Current.Clone()));
+                    var nav = files.Current.Clone();
                     if (cnt < 5)
                     {
                         loadFiles[cnt++] = nav.Value;
@@ -171,7 +171,7 @@ namespace NorneLin
                     // Select GroupId from Xml2Load, i.e. each panel in Xml2Load
                     while (panelGroupIterator.MoveNext())
                     {
-                        var nav = ((System.Xml.XPath.XPathNavigator)(panelGroupIterator.Current.Clone()));
+                        var nav = panelGroupIterator.Current.Clone();
                         var assignToPanel = nav.GetAttribute("panel", "");
 
                         // Select all items in GroupId
@@ -219,12 +219,12 @@ namespace NorneLin
                             // Select all items in Xml2Load/GroupPanel/GroupId[@panel='PanelName']
                             while (subGroupIterator.MoveNext())
                             {
-                                var nav2 = ((System.Xml.XPath.XPathNavigator)(subGroupIterator.Current.Clone()));
+                                var nav2 = subGroupIterator.Current.Clone();
                                 var nav2twoelems = nav2.SelectChildren(System.Xml.XPath.XPathNodeType.All);
                                 while (nav2twoelems.MoveNext())
                                 {                                    
 
-                                    var GetXpathNodes = ((System.Xml.XPath.XPathNavigator)(nav2twoelems.Current.Clone()));
+                                    var GetXpathNodes = nav2twoelems.Current.Clone();
 
                                     switch (GetXpathNodes.Name)
                                     {
