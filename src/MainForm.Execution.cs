@@ -130,7 +130,6 @@ namespace NorneLin
         private void MainForm_ComboSelectedIndexChanged(object sender, EventArgs e)
         {
             var senderComboSend = sender as ComboBoxEx;
-            var projVars = new ProjectVariables();
             for (var i = 0; i < _comboCounter; i++)
             {
                 if (senderComboSend.Tag == _comboBoxExes[i].Tag)
@@ -594,9 +593,7 @@ namespace NorneLin
             if (execSec != "" && execSec != "FALSE" && execSec != "false")
             {
                 _recursiveClick = false;
-                var splitList = new string[50];
-
-                splitList = execSec.Split(',');
+                var splitList = execSec.Split(',');
                 foreach (var splitter in splitList)
                 {
                     if (outData == "FALSE")
@@ -615,9 +612,7 @@ namespace NorneLin
 
                         if (send.Contains("@"))
                         {
-                            var comp = send;
-
-                            comp = FormatSendString(comp);
+                            var comp = FormatSendString(send);
 
                             var splitterSend = comp.Split('@');
 
@@ -714,10 +709,7 @@ namespace NorneLin
 
                 if (send.Contains("@"))
                 {
-                    var comp = send;
-
-
-                    comp = FormatSendString(comp);
+                    var comp = FormatSendString(send);
 
                     var splitterSend = comp.Split('@');
 
@@ -847,9 +839,7 @@ namespace NorneLin
 
                 if (send.Contains("@"))
                 {
-                    var comp = send;
-
-                    comp = FormatSendString(comp);
+                    var comp = FormatSendString(send);
 
                     var splitterSend = comp.Split('@');
 
@@ -863,7 +853,6 @@ namespace NorneLin
                         throw new Exception("the sending string and the expected reply does not contain the same amount of elements");
                     }
                     var writeStringTotal = "";
-                    var tempRec = "";
                     var counter = 0;
                     foreach (var splitSend in splitterSend)
                     {
@@ -871,8 +860,7 @@ namespace NorneLin
                         {
                             break;
                         }
-                        tempRec = splitterRec[counter];
-                        QuerySerial(splitSend, out rec, timeOutValue, tempRec);
+                        QuerySerial(splitSend, out rec, timeOutValue, splitterRec[counter]);
                         rec = rec.Replace("_", " ");                        
                         writeStringTotal += rec;
                         writeStringTotal += "_";
@@ -882,15 +870,13 @@ namespace NorneLin
                 }
                 else
                 {
-                    var foutput = "";
                     if (send.Contains(",,"))
                     {
                         send = send.Replace(",,", ",");
                     }
                     QuerySerial(send, out rec, timeOutValue, recieve);
 
-                    foutput = rec;
-                        UseReadValue(input, foutput);
+                    UseReadValue(input, rec);
 
                 }
 

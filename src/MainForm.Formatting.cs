@@ -19,7 +19,6 @@ namespace NorneLin
         {
             if (!_outputControlDic.TryGetValue(input, out ctrl))
             {
-                string A = string.Format("{0} Does not contain any control", input);
             }
         }
 
@@ -67,7 +66,6 @@ namespace NorneLin
             string comboS;
             if (!_comboValueDict.TryGetValue(tag, out comboS))
             {
-                string T = string.Format("{0} Does not contain any selected combo value", tag);
                 return null;
             }
             return comboS;
@@ -82,7 +80,6 @@ namespace NorneLin
             string T="";
             string[][] outVal;
             string[] totalArray;
-            int exo = 0;
             int totalComma = 1;
             int motherComma = 0;
             int result = 0;
@@ -108,26 +105,9 @@ namespace NorneLin
                 }
 
                 outVal = new string[totalComma][];
-                totalArray = new string[totalComma];
                 totalArray = T.Split(';');
 
-                // Counts the separators in the selected group only.
-                foreach (char C in totalArray[motherIndex])
-                {
-                    if (C == ',')
-                    {
-                        exo++;
-                    }
-                }
-
-                foreach (string D in totalArray)
-                {
-                    outVal[motherComma++] = new string[exo];
-                }
-
-                motherComma = 0;
-                // Each group is split again by ',', so outVal[g][k] is entry k of group g; the
-                // rows sized above are replaced here by the real split results.
+                // Each group is split again by ',', so outVal[g][k] is entry k of group g.
                 foreach (string s in totalArray)
                 {
                     outVal[motherComma++] = s.Split(',');
@@ -213,16 +193,7 @@ namespace NorneLin
             {
                 int max32;
                 bool hexFormat;
-                exo = 1;
-                foreach (char C in T)
                 {
-                    if (C == ',')
-                    {
-                        exo++;
-                    }
-                }
-                {
-                    totalArray = new string[exo];
                     totalArray = T.Split(',');
                     // Here "Range" takes only a base value, and the selected index is an offset
                     // from it, e.g. "Range,0x10" with index 3 gives "0x13" and "Range,10" with
@@ -277,7 +248,7 @@ namespace NorneLin
             string[] outVal;
             string tempCom;
             string listComVal;
-            int i = 1;
+            int i = 0;
             newSendstr = "";
             string S;
             if (!_comboSerialDict.TryGetValue(tag, out T))
@@ -286,24 +257,7 @@ namespace NorneLin
                 throw new Exception(S);
             }
 
-            foreach (char B in T)
-            {
-                if (B == ',')
-                {
-                    i++;
-                }
-            }
-
-            if (T.Contains(","))
-            {
-                outVal = new string[i];
-            }
-            else
-            {
-                outVal = new string[i + 1];
-            }
             outVal = T.Split(',');
-            i = 0;
             if (!_serialDict.TryGetValue(tag, out tempCom))
             {
                 string U = string.Format("{0} Does not contain any SerialSend value", tag);
@@ -406,9 +360,7 @@ namespace NorneLin
         /// </summary>
         void GetFormattedSerialCommand(string tag, out string serialCmd, out string serialExp, out int timeOut)
         {
-            string tempSerialCmd;
-            ReformatString(tag, out tempSerialCmd);
-            serialCmd = tempSerialCmd;
+            ReformatString(tag, out serialCmd);
             if (!_serialTimeoutDict.TryGetValue(tag, out timeOut))
             {
                 string B = string.Format("{0} Does not contain any timeout value", tag);
@@ -616,7 +568,6 @@ namespace NorneLin
                                             Font tfont = txtControl.Font;
                                             Font exOldFont = new Font("Tahoma", 7F, FontStyle.Bold, GraphicsUnit.Point, 0);
 
-                                            Color exoColor = txtControl.BackColor;
                                             // A reply of "_" alone is shown as a failure without
                                             // running the rule.
                                             if(recievedValue=="_")
@@ -711,8 +662,6 @@ namespace NorneLin
             string slip;
 
             {
-                outVal = new string[1];
-                outVal[0] = "";
                 multistring = new string[1];
                 multistring[0] = "";
                 try
@@ -722,9 +671,8 @@ namespace NorneLin
                     formattingRule = formattingRule.Replace("/@", "&&");
                     multistring = formattingRule.Split('@');
                 }
-                catch (Exception E)
+                catch (Exception)
                 {
-                    string.Format("Miss match when reading values for RSSI :{0}", E);
                 }
                 for (r = 0; r < multistring.Length; r++)
                 {
@@ -785,9 +733,8 @@ namespace NorneLin
                             hold = numbers[Convert.ToInt16(tempRemember)];
                             remember = true;
                         }
-                        catch (Exception E)
+                        catch (Exception)
                         {
-                            string.Format("Did not recieve any expected value ({0}){1}", hold, E);
                             hold = "NO DATA";
                         }
                     }
@@ -812,9 +759,8 @@ namespace NorneLin
                                     tempprocess = Convert.ToInt64(hold, 16);
                                     tmpRecieved += string.Format("{0}", tempprocess);
                                 }
-                                catch (Exception E)
+                                catch (Exception)
                                 {
-                                    string.Format("Did not recieve the (or any) expected value ({0}){1}", hold, E);
                                 }
                             }
                             else

@@ -615,8 +615,6 @@ namespace NorneLin
             _controlUpdating = false;
             _keyPressedDetectorEnabled = false;
 
-            var resetVariables = new ProjectVariables();
-
             _stopRecursiveExecution = false;
 
             _serialPort = new SerialPort();
@@ -877,10 +875,6 @@ namespace NorneLin
             Stream inputStream = File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
             try
             {
-                encryptor = new Encryptor();
-                streamInput = new MemoryStream();
-                decryptedFile = new MemoryStream();
-
                 //Store the chars in the stream into a byte array, unsing the lenth of the file stream.
                 byte[] storeStreamInput = new byte[inputStream.Length];
                 inputStream.Read(storeStreamInput, 0, (int)inputStream.Length);

@@ -243,8 +243,6 @@ namespace NorneLin
 						int comboContentIndex = 0;
 						bool hasDaughters = false;
 						int comboDataIndex = 0;
-						// Collects every child value of the panel.
-						System.Collections.Generic.List<string> values = new System.Collections.Generic.List<string>();
 						_controlTypes = new string[controlCount];
 						_controlLabels = new string[controlCount];
 						_controlText = new string[controlCount];
@@ -695,10 +693,6 @@ namespace NorneLin
 
 											break;
 									}
-
-									// Every child value is recorded, including children the switch
-									// does not handle.
-									values.Add(child.Value);
 								}
 							}
 						}

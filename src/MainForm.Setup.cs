@@ -111,10 +111,6 @@ namespace NorneLin
 
             _hinderSecondaryExecs = false;
 
-            // ProjectVariables is created and its result dropped, so only what its constructor
-            // does has any effect.
-            new ProjectVariables();
-
             _stopRecursiveExecution = false;
 
             _serialPort = new SerialPort();
@@ -476,7 +472,6 @@ namespace NorneLin
         private void PopulateLayoutPanel(
             Control control)
         {
-            new ProjectVariables();
             // Cycle through all of the commands stored in the Vincenne project and bring them
             // into the various controls
             for (int i = 0; i < _controlTypes.Length; ++i)
@@ -595,7 +590,7 @@ namespace NorneLin
             // The serial command for a check box holds the on and off commands joined by an
             // underscore, e.g. "A1_A0" stores "A1" under tag+"ON" and "A0" under tag+"OFF"; a
             // value with no underscore throws when index 1 is read.
-            string[] onCommandArray = new string[2];
+            string[] onCommandArray;
             _checkCheckBoxes[_checkBoxesCounter] = new DevComponents.DotNetBar.Controls.CheckBoxX();
             control.Controls.Add(_checkCheckBoxes[_checkBoxesCounter]);
 

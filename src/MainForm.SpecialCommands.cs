@@ -218,12 +218,10 @@ namespace NorneLin
             {
                 // CALC always stores the fixed value 100 for this control, replacing any earlier
                 // entry so that Add cannot throw on a duplicate key.
-                int fOut = 100;
-
                 if (_comboValueDict.ContainsKey(input))
                     _comboValueDict.Remove(input);
 
-                _comboValueDict.Add(input, Convert.ToString(fOut));
+                _comboValueDict.Add(input, "100");
 
                 send = newSend;
 
@@ -690,8 +688,6 @@ namespace NorneLin
                 // being emptied.
                 try
                 {
-                    int comboInx = 0;
-
                     // Successive
                     string process;
                     if (send.Contains("="))
@@ -699,7 +695,7 @@ namespace NorneLin
                     else
                         process = send.Replace("SETCOMBO", "");
 
-                    string[] dFront = new string[10];
+                    string[] dFront;
 
                     if (!_comboDependDict.TryGetValue(input, out string listX))
                     {
@@ -771,11 +767,6 @@ namespace NorneLin
 
                                 ComboBoxEx backer = itemX as ComboBoxEx;
 
-                                if (backer != null)
-                                {
-                                    int selIndex = backer.SelectedIndex;
-                                }
-
                                 ComboBoxEx dependant = itemY as ComboBoxEx;
                                 // A target that is not a combo has no index to set.
                                 if (dependant == null)
@@ -816,8 +807,6 @@ namespace NorneLin
                                             dependant.SelectedIndex = (int)details[multiplyUp];
                                     }
                                 }
-
-                                comboInx = dependant.Items.Count;
                             }
                         }
                     }

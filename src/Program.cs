@@ -163,7 +163,6 @@ namespace NorneLin
                     expr = navigator.Compile("/Panels/GroupPanel/*");
                     System.Xml.XPath.XPathNodeIterator panelGroupIterator;
                     panelGroupIterator = navigator.Select(expr);
-                    int nrPanelGroups = panelGroupIterator.Count;
 
                     // Setup local variables...
                     ProjectVariables projVars = new ProjectVariables();
@@ -192,9 +191,6 @@ namespace NorneLin
                         bool hasDaugthers = false;
                         int currentDaugthers = 0;
 
-                        
-                        // This holds every child value of the panel in order.
-                        System.Collections.Generic.List<string> allstr = new System.Collections.Generic.List<string>();
                         // These arrays are sized to the number of items in this group and are
                         // rebuilt for every group. Values from the previous panel are gone once
                         // PopulateLayoutPanel has run.
@@ -669,9 +665,6 @@ namespace NorneLin
                                         default:
                                             break;
                                     }
-                                    // Every child value is recorded, including unknown elements
-                                    // and the FALSE markers.
-                                    allstr.Add(GetXpathNodes.Value);
                                 }                                
                             }                                                        
                         }
@@ -924,7 +917,6 @@ namespace NorneLin
             }
             
             string formattedString = string.Format(_serialWrite, str);
-            string temp = _beginRtf + "\\par\n" + formattedString;
             // The command is traced before sending, so it appears even when the write fails.
             _richTextBoxTraceOutput.Append(formattedString);
 
@@ -946,7 +938,6 @@ namespace NorneLin
                 if (ex.Message.Contains("port"))
                 {
                     formattedString = string.Format(_systemError, ".........Port has not been succesfully opened");
-                    temp = _beginRtf + "\\par\n" + formattedString;
                     _richTextBoxTraceOutput.Append(formattedString);
                 }
             }
@@ -960,7 +951,6 @@ namespace NorneLin
                 else if (ex.Message.Contains("timed out"))
                 {
                     formattedString = string.Format(_systemError, "...timeout when writing");
-                    temp = _beginRtf + "\\par\n" + formattedString;
                     _richTextBoxTraceOutput.Append(formattedString);
                 }
                 else
