@@ -134,11 +134,11 @@ namespace NorneLin
             // write command
             WriteSerial(send);
 
-            // KILL and POFF get no read. The device restarts or powers off, so the method waits a
-            // fixed 5000 ms instead.
+            // KILL and POFF get no read. The device restarts or powers off, so the method waits
+            // _rebootTimeout ms instead.
             if (send.Contains("KILL") || send.Contains("POFF"))
             {
-                Thread.Sleep(5000);
+                Thread.Sleep(_rebootTimeout);
                 if (send.Contains("POFF"))
                 {
                     // After POFF the port is set up again and recieve stays empty. After KILL the

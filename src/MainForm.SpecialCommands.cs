@@ -949,7 +949,7 @@ namespace NorneLin
 
             // A button reports leftover command text only while a recursive click is running.
             // Otherwise it always returns false.
-            if (this.CheckControlType(myX) == "Button")
+            if (this.CheckControlType(myX) == _controlTypeButton)
             {
                 if (newSend != "" && this._recursiveClick)
                     return true;
