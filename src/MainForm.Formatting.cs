@@ -31,8 +31,8 @@ namespace NorneLin
             string executed;
             if (!_executioneer.TryGetValue(input, out executed))
             {
-                string T = string.Format("{0} Does not contain any value if weither to execute a secondary control or not", input);
-                throw new Exception(T);
+                string error = string.Format("{0} Does not contain any value if weither to execute a secondary control or not", input);
+                throw new Exception(error);
             }
             return executed;
         }
@@ -42,8 +42,8 @@ namespace NorneLin
             string standAlone;
             if (!_standAloneDict.TryGetValue(input, out standAlone))
             {
-                string T = string.Format("{0} Does not contain any value indicating if it is a standalone component or not", input);
-                throw new Exception(T);
+                string error = string.Format("{0} Does not contain any value indicating if it is a standalone component or not", input);
+                throw new Exception(error);
             }
             return standAlone;
         }
@@ -52,8 +52,8 @@ namespace NorneLin
             string serialCombo;
             if (!_comboSerialDict.TryGetValue(input, out serialCombo))
             {
-                string T = string.Format("{0} Does not contain any SerialCombo value", input);
-                throw new Exception(T);
+                string error = string.Format("{0} Does not contain any SerialCombo value", input);
+                throw new Exception(error);
             }
             return serialCombo;
         }
@@ -77,18 +77,18 @@ namespace NorneLin
         /// </summary>
         void SetComboValue(string tag, int selectedIndex, int motherIndex)
         {
-            string T="";
+            string serialCommand="";
             string[][] outVal;
             string[] totalArray;
-            int totalComma = 1;
-            int motherComma = 0;
+            int groupCount = 1;
+            int groupIndex = 0;
             int result = 0;
             bool hexType;
-            string H;
-            if (!_serialDict.TryGetValue(tag, out T))
+            string value;
+            if (!_serialDict.TryGetValue(tag, out serialCommand))
             {
-                string O = string.Format("{0} Does not contain any SerialCommand value", tag);
-                throw new Exception(O);
+                string error = string.Format("{0} Does not contain any SerialCommand value", tag);
+                throw new Exception(error);
             }
 
             if (motherIndex >= 0)
@@ -96,21 +96,21 @@ namespace NorneLin
 
 
                 // Counts groups as separators plus one, e.g. "a,b;c,d" gives 2.
-                foreach (char C in T)
+                foreach (char C in serialCommand)
                 {
                     if (C == ';')
                     {
-                        totalComma++;
+                        groupCount++;
                     }
                 }
 
-                outVal = new string[totalComma][];
-                totalArray = T.Split(';');
+                outVal = new string[groupCount][];
+                totalArray = serialCommand.Split(';');
 
                 // Each group is split again by ',', so outVal[g][k] is entry k of group g.
                 foreach (string s in totalArray)
                 {
-                    outVal[motherComma++] = s.Split(',');
+                    outVal[groupIndex++] = s.Split(',');
                 }
 
                 {
@@ -150,12 +150,12 @@ namespace NorneLin
                             else
                             {
                                 result = maxInt;
-                                Control CR;
-                                GetControlType(tag, out CR);
+                                Control rangeControl;
+                                GetControlType(tag, out rangeControl);
                                 // The flag is raised before the text is written back, so handlers
                                 // that check it can tell this write from a user edit.
                                 _controlUpdating = true;
-                                CR.Text = Convert.ToString(result);
+                                rangeControl.Text = Convert.ToString(result);
                             }
                         }
                         else
@@ -166,18 +166,18 @@ namespace NorneLin
                         // hex range and as "31" for a decimal one.
                         if (hexType)
                         {
-                            H = string.Format("0x{0:X}", result);
+                            value = string.Format("0x{0:X}", result);
                         }
                         else
                         {
-                            H = string.Format("{0}", result);
+                            value = string.Format("{0}", result);
                         }
                     }
                     else
                     {
                         // For a list of choices, the entry at selectedIndex within the group is
                         // sent, so the group must have at least selectedIndex+1 entries.
-                        H = string.Format("{0}", outVal[motherIndex][selectedIndex]);
+                        value = string.Format("{0}", outVal[motherIndex][selectedIndex]);
                     }
                     // Removing first lets the key be reused, because Dictionary.Add throws on a
                     // duplicate key.
@@ -185,16 +185,16 @@ namespace NorneLin
                     {
                         _comboValueDict.Remove(tag);
                     }
-                    _comboValueDict.Add(tag, H);
+                    _comboValueDict.Add(tag, value);
                     return;
                 }
             }
             else
             {
-                int max32;
+                int baseValue;
                 bool hexFormat;
                 {
-                    totalArray = T.Split(',');
+                    totalArray = serialCommand.Split(',');
                     // Here "Range" takes only a base value, and the selected index is an offset
                     // from it, e.g. "Range,0x10" with index 3 gives "0x13" and "Range,10" with
                     // index 3 gives "13".
@@ -202,29 +202,29 @@ namespace NorneLin
                     {
                         if (totalArray[1].Contains("0x"))
                         {
-                            string min32 = totalArray[1].Replace('x', '0');
-                            max32 = Convert.ToInt32(min32, 16);
+                            string hexText = totalArray[1].Replace('x', '0');
+                            baseValue = Convert.ToInt32(hexText, 16);
                             hexFormat = true;
                         }
                         else
                         {
-                            max32 = Convert.ToInt32(totalArray[1]);
+                            baseValue = Convert.ToInt32(totalArray[1]);
                             hexFormat = false;
                         }
                         if (hexFormat)
                         {
-                            T = string.Format("0x{0:X}", max32 + selectedIndex);
+                            value = string.Format("0x{0:X}", baseValue + selectedIndex);
                         }
                         else
                         {
-                            T = string.Format("{0}", max32 + selectedIndex);
+                            value = string.Format("{0}", baseValue + selectedIndex);
                         }
                     }
                     else
                     {
                         // For a plain list the selected index points into the ','-split entries
                         // directly, so the list must match the order of the combo items.
-                        T = string.Format("{0}", totalArray[selectedIndex]);
+                        value = string.Format("{0}", totalArray[selectedIndex]);
                     }
 
 
@@ -232,7 +232,7 @@ namespace NorneLin
                     {
                         _comboValueDict.Remove(tag);
                     }
-                    _comboValueDict.Add(tag, T);
+                    _comboValueDict.Add(tag, value);
                 }
             }
         }
@@ -244,37 +244,37 @@ namespace NorneLin
         /// </summary>
         void ReformatString(string tag, out string newSendstr)
         {
-            string T = "";
+            string comboKeys = "";
             string[] outVal;
             string tempCom;
             string listComVal;
             int i = 0;
             newSendstr = "";
-            string S;
-            if (!_comboSerialDict.TryGetValue(tag, out T))
+            string error;
+            if (!_comboSerialDict.TryGetValue(tag, out comboKeys))
             {
-                S = string.Format("{0} Does not contain any SerialCombo value", tag);
-                throw new Exception(S);
+                error = string.Format("{0} Does not contain any SerialCombo value", tag);
+                throw new Exception(error);
             }
 
-            outVal = T.Split(',');
+            outVal = comboKeys.Split(',');
             if (!_serialDict.TryGetValue(tag, out tempCom))
             {
-                string U = string.Format("{0} Does not contain any SerialSend value", tag);
-                throw new Exception(U);
+                error = string.Format("{0} Does not contain any SerialSend value", tag);
+                throw new Exception(error);
             }
 
             string loadValSelect = "REPLACE";
             string tempLoadVal;
             string loadIncVal = "REPLACEH";
             Control inControl;
-            foreach (string C in outVal)
+            foreach (string key in outVal)
             {
                 // The control may be null if the key is not registered; it is only checked as a
                 // radio-style CheckBoxX.
-                GetControlType(C, out inControl);
+                GetControlType(key, out inControl);
 
-                listComVal = GetComboValue(C);
+                listComVal = GetComboValue(key);
                 // If any listed key has no picked value yet, the command is returned as it was
                 // before this key, and later placeholders stay unfilled.
                 if (listComVal == null)
@@ -330,18 +330,18 @@ namespace NorneLin
         {
             if (!_serialTimeoutDict.TryGetValue(tag, out timeOut))
             {
-                string B = string.Format("{0} Does not contain any timeout value", tag);
-                throw new Exception(B);
+                string error = string.Format("{0} Does not contain any timeout value", tag);
+                throw new Exception(error);
             }
             if (!_serialDict.TryGetValue(tag, out serialCmd))
             {
-                string C = string.Format("{0} Does not contain any SerialSend value", tag);
-                throw new Exception(C);
+                string error = string.Format("{0} Does not contain any SerialSend value", tag);
+                throw new Exception(error);
             }
             if (!_serialResponseDict.TryGetValue(tag, out serialExp))
             {
-                string D = string.Format("{0} Does not contain any ReadSend value", tag);
-                throw new Exception(D);
+                string error = string.Format("{0} Does not contain any ReadSend value", tag);
+                throw new Exception(error);
             }
         }
 
@@ -349,8 +349,8 @@ namespace NorneLin
         {
             if (!_serialDict.TryGetValue(tag, out serialCmd))
             {
-                string C = string.Format("{0} Does not contain any SerialSend value", tag);
-                throw new Exception(C);
+                string error = string.Format("{0} Does not contain any SerialSend value", tag);
+                throw new Exception(error);
             }
         }
 
@@ -363,13 +363,13 @@ namespace NorneLin
             ReformatString(tag, out serialCmd);
             if (!_serialTimeoutDict.TryGetValue(tag, out timeOut))
             {
-                string B = string.Format("{0} Does not contain any timeout value", tag);
-                throw new Exception(B);
+                string error = string.Format("{0} Does not contain any timeout value", tag);
+                throw new Exception(error);
             }
             if (!_serialResponseDict.TryGetValue(tag, out serialExp))
             {
-                string C = string.Format("{0} Does not contain any ReadSend value", tag);
-                throw new Exception(C);
+                string error = string.Format("{0} Does not contain any ReadSend value", tag);
+                throw new Exception(error);
             }
         }
 
@@ -385,8 +385,8 @@ namespace NorneLin
             string tmpOut;
             if (!_outputDic.TryGetValue(tag, out tmpOut))
             {
-                string Blue = string.Format("{0} Does not contain any output window value", tag);
-                throw new Exception(Blue);
+                string error = string.Format("{0} Does not contain any output window value", tag);
+                throw new Exception(error);
             }
             string[] formatingArray;
             string tempFormatingString;
@@ -395,8 +395,8 @@ namespace NorneLin
             {
                 if (!_outputFormatting.TryGetValue(tag, out tempFormatingString))
                 {
-                    string Red = string.Format("{0} Does not contain any formatting rule", tag);
-                    throw new Exception(Red);
+                    string error = string.Format("{0} Does not contain any formatting rule", tag);
+                    throw new Exception(error);
                 }
                 /////////////////////
                 /////FORMATTING//////
@@ -406,7 +406,7 @@ namespace NorneLin
                     // Several output controls, separated by ','. Their formatting rules are
                     // separated by ';', one rule per control in the same order.
                     outVal = tmpOut.Split(',');
-                    int formCont = 0;
+                    int ruleIndex = 0;
                     tempFormatingString = tempFormatingString.Replace("/;", "@@");
                     formatingArray = tempFormatingString.Split(';');
 
@@ -417,13 +417,13 @@ namespace NorneLin
 
                     foreach (string output in outVal)
                     {
-                        Control pnlParam;
-                        if (!_outputControlDic.TryGetValue(output, out pnlParam))
+                        Control outputControl;
+                        if (!_outputControlDic.TryGetValue(output, out outputControl))
                         {
-                            string muR = string.Format("{0} Does not contain any output window value", tag);
-                            throw new Exception(muR);
+                            string error = string.Format("{0} Does not contain any output window value", tag);
+                            throw new Exception(error);
                         }
-                        TextBoxX pnlHoldParam = pnlParam as TextBoxX;
+                        TextBoxX outputTextBox = outputControl as TextBoxX;
                         bool super = false;
                         // The rule index moves on only when formatting is in use, so rule k
                         // belongs to output control k.
@@ -433,9 +433,9 @@ namespace NorneLin
                             // A SINGLE rule always reads field 0 of the '_'-separated reply. Other
                             // rules read the field whose number matches the control's position,
                             // e.g. the third control reads field 2.
-                            if (formatingArray[formCont].Contains("SINGLE"))
+                            if (formatingArray[ruleIndex].Contains("SINGLE"))
                             {
-                                pnlParam.Text = UseFormatting(formatingArray[formCont], recievedValue, 0);
+                                outputControl.Text = UseFormatting(formatingArray[ruleIndex], recievedValue, 0);
                             }
                             else
                             {
@@ -443,10 +443,10 @@ namespace NorneLin
                                 // "SUPERSIZE=w,h" among the '@'-separated steps turns the text box
                                 // multiline and sets it to w by h pixels, e.g. "SUPERSIZE=200,60".
                                 // The text is saved and put back around the resize.
-                                if (formatingArray[formCont].Contains("SUPERSIZE"))
+                                if (formatingArray[ruleIndex].Contains("SUPERSIZE"))
                                 {
-                                    string[] Suppa = formatingArray[formCont].Split('@');
-                                    foreach (string y in Suppa)
+                                    string[] steps = formatingArray[ruleIndex].Split('@');
+                                    foreach (string y in steps)
                                     {
                                         string sup = y;
                                         if (sup.Contains("SUPERSIZE"))
@@ -458,41 +458,41 @@ namespace NorneLin
                                     if (toSizeVal != null)
                                     {
                                         Size toSize = new Size(Convert.ToInt32(toSizeVal[0]), Convert.ToInt32(toSizeVal[1]));
-                                        if (pnlHoldParam != null)
+                                        if (outputTextBox != null)
                                         {
-                                            string holdText = pnlHoldParam.Text;
-                                            pnlHoldParam.Multiline = true;
-                                            pnlHoldParam.Size = toSize;
-                                            pnlHoldParam.Text = holdText;
+                                            string holdText = outputTextBox.Text;
+                                            outputTextBox.Multiline = true;
+                                            outputTextBox.Size = toSize;
+                                            outputTextBox.Text = holdText;
                                             super = true;
                                         }
                                     }
                                 }
 
-                                string singleOut = UseFormatting(formatingArray[formCont], recievedValue, formCont);
-                                if (pnlHoldParam != null)
+                                string singleOut = UseFormatting(formatingArray[ruleIndex], recievedValue, ruleIndex);
+                                if (outputTextBox != null)
                                 {
                                     if (!super)
                                     {
                                         //Adjust the size in order to get all onboard
-                                        if (singleOut.Length >= (pnlHoldParam.Size.Width / pnlHoldParam.Font.Size))
+                                        if (singleOut.Length >= (outputTextBox.Size.Width / outputTextBox.Font.Size))
                                         {
                                             Font tFont = new Font("Tahoma", 7F, FontStyle.Bold, GraphicsUnit.Point, 0);
                                             int tChar = singleOut.Length * (int)tFont.Size;
-                                            Size tSizeS = new Size(tChar, pnlHoldParam.Size.Height);
-                                            pnlHoldParam.Size = tSizeS;
-                                            pnlHoldParam.Font = tFont;
+                                            Size tSizeS = new Size(tChar, outputTextBox.Size.Height);
+                                            outputTextBox.Size = tSizeS;
+                                            outputTextBox.Font = tFont;
                                         }
                                     }
                                     super = false;
                                 }
-                                pnlParam.Text = singleOut;
+                                outputControl.Text = singleOut;
                             }
-                            formCont++;
+                            ruleIndex++;
                         }
                         else
                         {
-                            pnlParam.Text = recievedValue;
+                            outputControl.Text = recievedValue;
                         }
                     }
                 }
@@ -500,14 +500,14 @@ namespace NorneLin
                 {
                     //Only one reading
                     {
-                        Control muT;
-                        if (!_outputControlDic.TryGetValue(tmpOut, out muT))
+                        Control outputControl;
+                        if (!_outputControlDic.TryGetValue(tmpOut, out outputControl))
                         {
-                            string muC = string.Format("{0} Does not contain any output window value", tag);
-                            throw new Exception(muC);
+                            string error = string.Format("{0} Does not contain any output window value", tag);
+                            throw new Exception(error);
                         }
                         {
-                            ComboBoxEx cControl = muT as ComboBoxEx;
+                            ComboBoxEx cControl = outputControl as ComboBoxEx;
                             bool comboBox = false;
                             if (cControl!=null)
                             {
@@ -526,17 +526,17 @@ namespace NorneLin
                                     }
                                     catch (Exception E)
                                     {
-                                        string L = string.Format("{0}", E);
-                                        throw new Exception(L);
+                                        string error = string.Format("{0}", E);
+                                        throw new Exception(error);
                                     }
                                 }
                                 else
                                 {
                                     int index = 0;
-                                    string sSlip = "";
+                                    string indexText = "";
                                     string singleOut;
 
-                                    TextBoxX txtControl = muT as TextBoxX;
+                                    TextBoxX txtControl = outputControl as TextBoxX;
                                     if (txtControl != null)
                                     {
 
@@ -550,12 +550,12 @@ namespace NorneLin
                                             {
                                                 if (s.Contains("INDEX"))
                                                 {
-                                                    sSlip = s.Replace("INDEX=", "");
+                                                    indexText = s.Replace("INDEX=", "");
                                                 }
                                             }
-                                            if (RegExHelper.IsInteger(sSlip))
+                                            if (RegExHelper.IsInteger(indexText))
                                             {
-                                                index = Convert.ToInt32(sSlip);
+                                                index = Convert.ToInt32(indexText);
                                             }
                                             else
                                             {
@@ -565,8 +565,8 @@ namespace NorneLin
 
                                         try
                                         {
-                                            Font tfont = txtControl.Font;
-                                            Font exOldFont = new Font("Tahoma", 7F, FontStyle.Bold, GraphicsUnit.Point, 0);
+                                            Font savedFont = txtControl.Font;
+                                            Font verdictFont = new Font("Tahoma", 7F, FontStyle.Bold, GraphicsUnit.Point, 0);
 
                                             // A reply of "_" alone is shown as a failure without
                                             // running the rule.
@@ -584,15 +584,15 @@ namespace NorneLin
                                             if (singleOut.Contains("FAILED"))
                                             {
                                                 txtControl.BackColor = Color.Red;
-                                                txtControl.Font = exOldFont;
+                                                txtControl.Font = verdictFont;
                                             }
                                             else if (singleOut.Contains("PASSED"))
                                             {
                                                 txtControl.BackColor = Color.Green;
                                             }
                                             txtControl.Text = singleOut;
-                                            txtControl.Font = tfont;
-                                            exOldFont.Dispose();
+                                            txtControl.Font = savedFont;
+                                            verdictFont.Dispose();
                                         }
                                         catch (Exception E)
                                         {
@@ -609,7 +609,7 @@ namespace NorneLin
                                         {
                                             _comboValueDict.Remove(tag);
                                         }
-                                        _comboValueDict.Add(tag, muT.Text);
+                                        _comboValueDict.Add(tag, outputControl.Text);
                                     }
                                 }
                             }
@@ -623,7 +623,7 @@ namespace NorneLin
                                 }
                                 else
                                 {
-                                    muT.Text = recievedValue;
+                                    outputControl.Text = recievedValue;
                                 }
                             }
                         }
@@ -645,21 +645,21 @@ namespace NorneLin
             int r;
             string hold, tmpRecieved;
             bool remember, rememberF;
-            string B;
+            string removeText;
             char toSplit;
             string[] numbers;
             double dRound;
             string sRound;
             long tempprocess;
-            char[] charr;
-            int hd;
-            string[] Exo;
-            int ind, minLim, maxLim, rssi;
+            char[] operators;
+            int operatorCount;
+            string[] operands;
+            int operatorIndex, minLim, maxLim, rssi;
             bool hex;
             string[] rssiLimits;
             string tmp;
             string tempCalc;
-            string slip;
+            string splitText;
 
             {
                 multistring = new string[1];
@@ -692,9 +692,9 @@ namespace NorneLin
                     // "REM dBm" turns "-40dBm" into "-40 ".
                     if (format.Contains("REM"))
                     {
-                        B = format.Replace("REM", "");
-                        B = B.Trim();
-                        recievedValue = recievedValue.Replace(B, " ");
+                        removeText = format.Replace("REM", "");
+                        removeText = removeText.Trim();
+                        recievedValue = recievedValue.Replace(removeText, " ");
                         remember = false;
                     }
                     // "SPLIT c" or "SPLIT/c" splits the reply on the single character c. Anything
@@ -703,14 +703,14 @@ namespace NorneLin
                     {
                         if (format.Contains("/"))
                         {
-                            slip = format.Replace("SPLIT/", "");
+                            splitText = format.Replace("SPLIT/", "");
                         }
                         else
                         {
-                            slip = format.Replace("SPLIT", "");
+                            splitText = format.Replace("SPLIT", "");
                         }
-                        slip = slip.Trim();
-                        toSplit = Convert.ToChar(slip);
+                        splitText = splitText.Trim();
+                        toSplit = Convert.ToChar(splitText);
                         numbers = recievedValue.Split(toSplit);
                         remember = false;
                     }
@@ -819,8 +819,8 @@ namespace NorneLin
                     // gives 11. Division truncates toward zero.
                     if (format.Contains("CALC"))
                     {
-                        charr = new char[format.Length];
-                        hd = 0;
+                        operators = new char[format.Length];
+                        operatorCount = 0;
                         foreach (char c in format)
                         {
                             switch (c)
@@ -829,7 +829,7 @@ namespace NorneLin
                                 case '-':
                                 case '*':
                                 case '/':
-                                    charr[hd++] = c;
+                                    operators[operatorCount++] = c;
                                     break;
                             }
                         }
@@ -838,45 +838,45 @@ namespace NorneLin
                         tempCalc = tempCalc.Replace("*", ",");
                         tempCalc = tempCalc.Replace("/", ",");
                         tempCalc = tempCalc.Replace("CALC", "");
-                        Exo = tempCalc.Split(',');
+                        operands = tempCalc.Split(',');
                         hold = hold.Trim();
-                        for (int i = 0; i < Exo.Length; i++)
+                        for (int i = 0; i < operands.Length; i++)
                         {
-                            if (Exo[i].Contains("VALUE"))
+                            if (operands[i].Contains("VALUE"))
                             {
                                 if (hold == "")
                                 {
                                     hold = "10000";
                                 }
-                                Exo[i] = Exo[i].Replace("VALUE", hold);
+                                operands[i] = operands[i].Replace("VALUE", hold);
                             }
-                            if (Exo[i].Contains("{neg}"))
+                            if (operands[i].Contains("{neg}"))
                             {
-                                string neg = Exo[i].Replace("{neg}", "");
-                                Exo[i] = "-" + neg;
+                                string neg = operands[i].Replace("{neg}", "");
+                                operands[i] = "-" + neg;
                             }
                         }
                         // If the first operand is not a number, that text becomes the result and
                         // no arithmetic is done.
-                        if (RegExHelper.IsNumber(Exo[0]))
+                        if (RegExHelper.IsNumber(operands[0]))
                         {
-                            int x = Convert.ToInt32(Exo[0]);
-                            ind = 0;
-                            for (int i = 0; i < Exo.Length; ind++, i++)
+                            int x = Convert.ToInt32(operands[0]);
+                            operatorIndex = 0;
+                            for (int i = 0; i < operands.Length; operatorIndex++, i++)
                             {
-                                switch (charr[ind])
+                                switch (operators[operatorIndex])
                                 {
                                     case '+':
-                                        x += Convert.ToInt32(Exo[i + 1]);
+                                        x += Convert.ToInt32(operands[i + 1]);
                                         break;
                                     case '-':
-                                        x -= Convert.ToInt32(Exo[i + 1]);
+                                        x -= Convert.ToInt32(operands[i + 1]);
                                         break;
                                     case '*':
-                                        x *= Convert.ToInt32(Exo[i + 1]);
+                                        x *= Convert.ToInt32(operands[i + 1]);
                                         break;
                                     case '/':
-                                        x /= Convert.ToInt32(Exo[i + 1]);
+                                        x /= Convert.ToInt32(operands[i + 1]);
                                         break;
                                 }
                             }
@@ -884,7 +884,7 @@ namespace NorneLin
                         }
                         else
                         {
-                            tmpRecieved = Exo[0];
+                            tmpRecieved = operands[0];
                         }
                     }
                     if (format == "SPACE")
