@@ -39,16 +39,16 @@ namespace NorneLin
             {
                 // The control found for input is used without a null check, so SHOW needs input to
                 // name a known control.
-                Control itemX; GetControlType(input, out itemX);
-                itemX.Visible = true;
+                Control control; GetControlType(input, out control);
+                control.Visible = true;
                 if (send.Contains("WAIT"))
                 {
                     // WAIT stores the execute list of this control and pauses the recursive run
                     // until a later GO clears the stop flag.
                     _textChangedSucessfully = false;
-                    string input2 = this.GetExecute(input);
+                    string executeList = this.GetExecute(input);
                     this._recursiveTag = input;
-                    this._crossFunctionExecs = input2.Split(',');
+                    this._crossFunctionExecs = executeList.Split(',');
                     this._stopRecursiveExecution = true; // Hold off while the promt is on screen 
 
                     // Show wait replace
@@ -117,7 +117,7 @@ namespace NorneLin
             // BGCOLOR
             if (send.Contains("BGCOLOR"))
             {
-                Control itemX; GetControlType(input, out itemX);
+                Control control; GetControlType(input, out control);
 
                 // successive commands
                 string orig = send;
@@ -128,10 +128,10 @@ namespace NorneLin
 
 
                 if (process.Contains("RED"))
-                    itemX.BackColor = System.Drawing.Color.Red;
+                    control.BackColor = System.Drawing.Color.Red;
 
                 if (process.Contains("GREEN"))
-                    itemX.BackColor = System.Drawing.Color.Green;
+                    control.BackColor = System.Drawing.Color.Green;
 
                 // Remove command from send
                 if (send.Contains(orig + "@"))
@@ -150,51 +150,51 @@ namespace NorneLin
             {
                 // HIDE, FORCE, UNSELECT, VERIFY and SETCOMBO all need a dependent list registered
                 // for input and throw when there is none.
-                if (!_comboDependDict.TryGetValue(input, out string listX))
+                if (!_comboDependDict.TryGetValue(input, out string dependents))
                 {
-                    string msgX = string.Format("{0} Does not contain any value when looking for mother dependent", input);
-                    throw new System.Exception(msgX);
+                    string error = string.Format("{0} Does not contain any value when looking for mother dependent", input);
+                    throw new System.Exception(error);
                 }
 
-                string[] mListX;
-                if (listX.Contains(","))
-                    mListX = listX.Split(',');
+                string[] dependentList;
+                if (dependents.Contains(","))
+                    dependentList = dependents.Split(',');
                 else
-                    mListX = new string[] { listX };
+                    dependentList = new string[] { dependents };
 
-                foreach (string mX in mListX)
+                foreach (string dependent in dependentList)
                 {
                     // In a dependent list, {s} forces a control visible and {h} forces it hidden.
                     // An entry without a marker has its visibility toggled.
-                    if (mX.Contains("{s}"))
+                    if (dependent.Contains("{s}"))
                     {
-                        string gX = mX.Replace("{s}", "");
+                        string controlName = dependent.Replace("{s}", "");
 
-                        Control itemX;
-                        GetControlType(gX, out itemX);
-                        if (itemX != null)
-                            itemX.Visible = true;
+                        Control control;
+                        GetControlType(controlName, out control);
+                        if (control != null)
+                            control.Visible = true;
                     }
-                    else if (mX.Contains("{h}"))
+                    else if (dependent.Contains("{h}"))
                     {
-                        string gX = mX.Replace("{h}", "");
+                        string controlName = dependent.Replace("{h}", "");
 
-                        Control itemX;
-                        GetControlType(gX, out itemX);
-                        if (itemX != null)
-                            itemX.Visible = false;
+                        Control control;
+                        GetControlType(controlName, out control);
+                        if (control != null)
+                            control.Visible = false;
                     }
                     else
                     {
                         // Unlike the marked entries, a toggled entry is not checked for null, so
                         // it has to name a control that exists.
-                        Control itemX;
-                        GetControlType(mX, out itemX);
+                        Control control;
+                        GetControlType(dependent, out control);
 
-                        if (itemX.Visible)
-                            itemX.Visible = false;
+                        if (control.Visible)
+                            control.Visible = false;
                         else
-                            itemX.Visible = true;
+                            control.Visible = true;
                     }
 
                 }
@@ -260,37 +260,37 @@ namespace NorneLin
             {
                 // FORCE acts only on {s} and {h} entries. Entries without a marker are skipped,
                 // not toggled as HIDE does.
-                if (!_comboDependDict.TryGetValue(input, out string listX))
+                if (!_comboDependDict.TryGetValue(input, out string dependents))
                 {
-                    string msgX = string.Format("{0} Does not contain any value when looking for mother dependent", input);
-                    throw new System.Exception(msgX);
+                    string error = string.Format("{0} Does not contain any value when looking for mother dependent", input);
+                    throw new System.Exception(error);
                 }
 
-                string[] mListX;
-                if (listX.Contains(","))
-                    mListX = listX.Split(',');
+                string[] dependentList;
+                if (dependents.Contains(","))
+                    dependentList = dependents.Split(',');
                 else
-                    mListX = new string[] { listX };
+                    dependentList = new string[] { dependents };
 
-                foreach (string mX in mListX)
+                foreach (string dependent in dependentList)
                 {
-                    if (mX.Contains("{s}"))
+                    if (dependent.Contains("{s}"))
                     {
-                        string gX = mX.Replace("{s}", "");
+                        string controlName = dependent.Replace("{s}", "");
 
-                        Control itemX;
-                        GetControlType(gX, out itemX);
-                        itemX.Visible = true;
-                        itemX.Invalidate();
+                        Control control;
+                        GetControlType(controlName, out control);
+                        control.Visible = true;
+                        control.Invalidate();
 
                     }
-                    else if (mX.Contains("{h}"))
+                    else if (dependent.Contains("{h}"))
                     {
-                        string gX = mX.Replace("{h}", "");
+                        string controlName = dependent.Replace("{h}", "");
 
-                        Control itemX;
-                        GetControlType(gX, out itemX);
-                        itemX.Visible = false;
+                        Control control;
+                        GetControlType(controlName, out control);
+                        control.Visible = false;
                     }
                 }
 
@@ -309,39 +309,39 @@ namespace NorneLin
             // Unselect Mother Readout Relay
             if (send.Contains("UNSELECT"))
             {
-                if (!_comboDependDict.TryGetValue(input, out string listX))
+                if (!_comboDependDict.TryGetValue(input, out string dependents))
                 {
-                    string msgX = string.Format("{0} Does not contain any value when looking for mother dependent", input);
-                    throw new System.Exception(msgX);
+                    string error = string.Format("{0} Does not contain any value when looking for mother dependent", input);
+                    throw new System.Exception(error);
                 }
 
-                string[] mListX;
-                if (listX.Contains(","))
-                    mListX = listX.Split(',');
+                string[] dependentList;
+                if (dependents.Contains(","))
+                    dependentList = dependents.Split(',');
                 else
-                    mListX = new string[] { listX };
+                    dependentList = new string[] { dependents };
 
-                foreach (string mX in mListX)
+                foreach (string dependent in dependentList)
                 {
-                    if (mX.Contains("{s}"))
+                    if (dependent.Contains("{s}"))
                     {
-                        string gX = mX.Replace("{s}", "");
+                        string controlName = dependent.Replace("{s}", "");
 
-                        Control itemX;
-                        GetControlType(gX, out itemX);
-                        itemX.Visible = true;
-                        itemX.Invalidate();
+                        Control control;
+                        GetControlType(controlName, out control);
+                        control.Visible = true;
+                        control.Invalidate();
                     }
-                    else if (mX.Contains("{h}"))
+                    else if (dependent.Contains("{h}"))
                     {
-                        string gX = mX.Replace("{h}", "");
+                        string controlName = dependent.Replace("{h}", "");
 
-                        Control itemX;
-                        GetControlType(gX, out itemX);
+                        Control control;
+                        GetControlType(controlName, out control);
 
                         // For UNSELECT, {h} unticks a check box and leaves its visibility alone.
                         // Controls of any other type are ignored.
-                        CheckBoxX item = itemX as CheckBoxX;
+                        CheckBoxX item = control as CheckBoxX;
 
                         if (item != null)
                         {
@@ -435,10 +435,10 @@ namespace NorneLin
                     currPos = Convert.ToInt32(vSend[0], 16);
                 else
                     currPos = Convert.ToInt32(vSend[0], 10);
-                if (!_comboDependDict.TryGetValue(input, out string listX))
+                if (!_comboDependDict.TryGetValue(input, out string dependents))
                 {
-                    string msgX = string.Format("{0} Does not contain any value when looking for mother dependent", input);
-                    throw new System.Exception(msgX);
+                    string error = string.Format("{0} Does not contain any value when looking for mother dependent", input);
+                    throw new System.Exception(error);
                 }
 
                 // Both limits are exclusive. With limits 10 and 20, a value of 10 or 20 fails and
@@ -451,77 +451,77 @@ namespace NorneLin
                 else
                     inLimits = false;
 
-                string[] mListX;
+                string[] dependentList;
 
-                mListX = listX.Split(',');
+                dependentList = dependents.Split(',');
 
                 // {p} names a control shown on pass and {f} a control shown on fail. Each shown
                 // control then runs its own command data. On a pass the {f} control is only hidden
                 // and is not run.
-                foreach (string mX in mListX)
+                foreach (string dependent in dependentList)
                 {
                     if (inLimits)
                     {
-                        if (mX.Contains("{p}"))
+                        if (dependent.Contains("{p}"))
                         {
-                            string gX = mX.Replace("{p}", "");
+                            string controlName = dependent.Replace("{p}", "");
 
-                            Control itemX;
-                            GetControlType(gX, out itemX);
-                            itemX.Visible = true;
-                            itemX.Invalidate();
+                            Control control;
+                            GetControlType(controlName, out control);
+                            control.Visible = true;
+                            control.Invalidate();
 
-                            this.ExecuteControlData(gX);
+                            this.ExecuteControlData(controlName);
                         }
 
-                        if (mX.Contains("{f}"))
+                        if (dependent.Contains("{f}"))
                         {
-                            string gX = mX.Replace("{f}", "");
+                            string controlName = dependent.Replace("{f}", "");
 
-                            Control itemX;
-                            GetControlType(gX, out itemX);
-                            itemX.Visible = false;
-                            itemX.Invalidate();
+                            Control control;
+                            GetControlType(controlName, out control);
+                            control.Visible = false;
+                            control.Invalidate();
                         }
                     }
                     else
                     {
-                        if (mX.Contains("{p}"))
+                        if (dependent.Contains("{p}"))
                         {
-                            string gX = mX.Replace("{p}", "");
+                            string controlName = dependent.Replace("{p}", "");
 
-                            Control itemX;
-                            GetControlType(gX, out itemX);
-                            itemX.Visible = false;
-                            itemX.Invalidate();
+                            Control control;
+                            GetControlType(controlName, out control);
+                            control.Visible = false;
+                            control.Invalidate();
 
-                            this.ExecuteControlData(gX);
+                            this.ExecuteControlData(controlName);
                         }
 
-                        if (mX.Contains("{f}"))
+                        if (dependent.Contains("{f}"))
                         {
-                            string gX = mX.Replace("{f}", "");
+                            string controlName = dependent.Replace("{f}", "");
 
-                            Control itemX;
-                            GetControlType(gX, out itemX);
-                            itemX.Visible = true;
-                            itemX.Invalidate();
+                            Control control;
+                            GetControlType(controlName, out control);
+                            control.Visible = true;
+                            control.Invalidate();
 
-                            this.ExecuteControlData(gX);
+                            this.ExecuteControlData(controlName);
                         }
                     }
 
                     // {b} is shown only on failure and also halts further recursive execution.
                     if (!inLimits)
                     {
-                        if (mX.Contains("{b}"))
+                        if (dependent.Contains("{b}"))
                         {
-                            string gX = mX.Replace("{b}", "");
+                            string controlName = dependent.Replace("{b}", "");
 
-                            Control itemX;
-                            GetControlType(gX, out itemX);
-                            itemX.Visible = true;
-                            itemX.Invalidate();
+                            Control control;
+                            GetControlType(controlName, out control);
+                            control.Visible = true;
+                            control.Invalidate();
 
                             this._stopRecursiveExecution = true;
                         }
@@ -542,7 +542,7 @@ namespace NorneLin
                 // unchanged.
                 string process = send.Replace("FREQTX,", "");
                 string[] freq = process.Split(',');
-                Control itemX; GetControlType(input, out itemX);
+                Control control; GetControlType(input, out control);
 
                 if (freq.Length == 2)
                 {
@@ -558,13 +558,13 @@ namespace NorneLin
                             if(conv > 124)
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 685.2);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                             else
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 890.0);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                         case "0x1":
@@ -575,7 +575,7 @@ namespace NorneLin
                                 // example, band 0x1 channel 0x10 is 16 * 0.2 + 1747.8 = 1751.0
                                 // Mhz.
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 1747.8);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                         case "0x2":
@@ -583,7 +583,7 @@ namespace NorneLin
                             conv = Convert.ToInt64(val, 16);
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 1607.8);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                         case "0x3":
@@ -591,7 +591,7 @@ namespace NorneLin
                             conv = Convert.ToInt64(val, 16);
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 798.6);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                         case "0x4":
@@ -601,7 +601,7 @@ namespace NorneLin
                             conv = Convert.ToInt64(val);
                             {
                                 string item = string.Format("{0} Mhz", conv / 5d);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                     }
@@ -619,7 +619,7 @@ namespace NorneLin
                 // gives 100 * 0.2 + 935.0 = 955.0 Mhz, which is 45 Mhz above the transmit value.
                 string process = send.Replace("FREQRX,", "");
                 string[] freq = process.Split(',');
-                Control itemX; GetControlType(input, out itemX);
+                Control control; GetControlType(input, out control);
 
                 if (freq.Length == 2)
                 {
@@ -632,13 +632,13 @@ namespace NorneLin
                             if(conv > 124)
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 730.2);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                             else
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 935.0);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                         case "0x1":
@@ -646,7 +646,7 @@ namespace NorneLin
                             conv = Convert.ToInt64(val, 16);
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 1827.8);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                         case "0x2":
@@ -654,7 +654,7 @@ namespace NorneLin
                             conv = Convert.ToInt64(val, 16);
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 1702.8);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                         case "0x3":
@@ -662,7 +662,7 @@ namespace NorneLin
                             conv = Convert.ToInt64(val, 16);
                             {
                                 string item = string.Format("{0} Mhz", (conv * 0.2) + 843.6);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                         case "0x4":
@@ -670,7 +670,7 @@ namespace NorneLin
                             conv = Convert.ToInt64(val, 10);
                             {
                                 string item = string.Format("{0} Mhz", conv / 5d);
-                                itemX.Text = item;
+                                control.Text = item;
                                 break;
                             }
                     }
@@ -695,12 +695,12 @@ namespace NorneLin
                     else
                         process = send.Replace("SETCOMBO", "");
 
-                    string[] dFront;
+                    string[] targets;
 
-                    if (!_comboDependDict.TryGetValue(input, out string listX))
+                    if (!_comboDependDict.TryGetValue(input, out string dependents))
                     {
-                        string msgX = string.Format("{0} Does not contain any value when looking for mother dependent", input);
-                        throw new System.Exception(msgX);
+                        string error = string.Format("{0} Does not contain any value when looking for mother dependent", input);
+                        throw new System.Exception(error);
                     }
 
                     string[] inSplit = process.Split(',');
@@ -747,27 +747,27 @@ namespace NorneLin
                     string exec = this.GetExecute(input);
 
                     if(exec.Contains(","))
-                        dFront = exec.Split(',');
+                        targets = exec.Split(',');
                     else
-                        dFront = new string[] { exec };
+                        targets = new string[] { exec };
 
 
                     int multiplyUp = 0;
                     // Secondary executions are held back while combos are set, so each selection
                     // change does not fire its own commands. ZERO or UNSUPRESS clears this again.
                     this._hinderSecondaryExecs = true;
-                    foreach (string sX in dFront)
+                    foreach (string targetName in targets)
                     {
-                        if (!sX.Contains("Dummy"))
+                        if (!targetName.Contains("Dummy"))
                         {
-                            if (sX != null)
+                            if (targetName != null)
                             {
-                                Control itemY; GetControlType(sX, out itemY);
-                                Control itemX; GetControlType(listX, out itemX);
+                                Control targetControl; GetControlType(targetName, out targetControl);
+                                Control control; GetControlType(dependents, out control);
 
-                                ComboBoxEx backer = itemX as ComboBoxEx;
+                                ComboBoxEx backer = control as ComboBoxEx;
 
-                                ComboBoxEx dependant = itemY as ComboBoxEx;
+                                ComboBoxEx dependant = targetControl as ComboBoxEx;
                                 // A target that is not a combo has no index to set.
                                 if (dependant == null)
                                     continue;
@@ -837,11 +837,11 @@ namespace NorneLin
                 // saved first and written back afterwards.
                 Size superSize = new Size(510, 250);
 
-                Control itemX;
-                GetControlType(process, out itemX);
-                string txtOption1 = itemX.Text;
+                Control control;
+                GetControlType(process, out control);
+                string txtOption1 = control.Text;
 
-                TextBoxX item = itemX as TextBoxX;
+                TextBoxX item = control as TextBoxX;
                 if (item != null)
                 {
                     item.Multiline = true;
@@ -858,13 +858,13 @@ namespace NorneLin
             {
                 string process = send.Replace("NORMALSIZE=", "");
 
-                Control itemX;
-                GetControlType(process, out itemX);
+                Control control;
+                GetControlType(process, out control);
 
                 // NORMALSIZE restores the shared control size and works on any control type, not
                 // only text boxes.
-                if (itemX != null)
-                    itemX.Size = _globalCtrlSize;
+                if (control != null)
+                    control.Size = _globalCtrlSize;
 
                 send = newSend;
                 newSend = "";
@@ -912,16 +912,16 @@ namespace NorneLin
                     _keyPressedDetectorEnabled = true;
                     // Turning detection on needs an output window registered for this control and
                     // throws when there is none.
-                    if (!_outputDic.TryGetValue(input, out string listX))
+                    if (!_outputDic.TryGetValue(input, out string outputTag))
                     {
-                        string msgX = string.Format("{0} Does not contain any output window value", input);
-                        throw new System.Exception(msgX);
+                        string error = string.Format("{0} Does not contain any output window value", input);
+                        throw new System.Exception(error);
                     }
 
-                    Control itemX;
-                    GetControlType(listX, out itemX);
-                    if (itemX != null)
-                        this._keyPressedOutput = itemX;
+                    Control control;
+                    GetControlType(outputTag, out control);
+                    if (control != null)
+                        this._keyPressedOutput = control;
                 }
                 else
                 {
@@ -944,12 +944,12 @@ namespace NorneLin
             // We have to decide at this point what to do with the execution stuff
             // We can't have crosstalk on execution because we're in but not quite in the middle of a previous
             // so we have to defer to the next operation.
-            Control myX;
-            this.GetControlType(input, out myX);
+            Control inputControl;
+            this.GetControlType(input, out inputControl);
 
             // A button reports leftover command text only while a recursive click is running.
             // Otherwise it always returns false.
-            if (this.CheckControlType(myX) == _controlTypeButton)
+            if (this.CheckControlType(inputControl) == _controlTypeButton)
             {
                 if (newSend != "" && this._recursiveClick)
                     return true;
