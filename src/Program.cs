@@ -21,7 +21,7 @@ namespace NorneLin
             Directory.SetCurrentDirectory(projectsDir);
             // The path is joined by hand with a backslash, so xmlName must be a bare file name
             // inside Projects.
-            string hej = projectsDir + "\\" + xmlName;
+            string filePath = projectsDir + "\\" + xmlName;
           
             try
             {
@@ -46,11 +46,11 @@ namespace NorneLin
                 }
                 if (_useNonEncrypt)
                 {
-                    LoadWithoutDecrypt(out ms, hej);
+                    LoadWithoutDecrypt(out ms, filePath);
                 }
                 else
                 {
-                    LoadAndDecrypt(out ms, hej);
+                    LoadAndDecrypt(out ms, filePath);
                 }
                 using (var sr = new StreamReader(ms, Encoding.UTF8))
                 {
@@ -81,20 +81,20 @@ namespace NorneLin
                 System.Xml.XPath.XPathNodeIterator files;
                 files = navigator.Select(expr);
                 
-                var expr2 = navigator.Compile("/*");
+                var rootExpression = navigator.Compile("/*");
                                 
-                var sited = navigator.Select(expr2);
-                string combStr = "";
-                while (sited.MoveNext())
+                var rootIterator = navigator.Select(rootExpression);
+                string revision = "";
+                while (rootIterator.MoveNext())
                 {
-                    var nav = sited.Current.Clone();
+                    var nav = rootIterator.Current.Clone();
                     if (nav.GetAttribute("file", "") != "") 
                     { 
-                        combStr += nav.GetAttribute("file", "");
+                        revision += nav.GetAttribute("file", "");
                     }
                 }
                 // The leading spaces pad the revision label.
-                _labelItemTPRevision.Text = "    " + combStr;
+                _labelItemTPRevision.Text = "    " + revision;
                 // The array has fifteen slots, but the loop below fills only the first five Parts
                 // entries. Later entries are ignored, and the first unused slot ends the loading.
                 loadFiles = new string[15]; 
@@ -109,9 +109,9 @@ namespace NorneLin
                 }
 
                 // Load all Xml-files from Xml2Load.xml                
-                foreach (string str2 in loadFiles)
+                foreach (string part in loadFiles)
                 {
-                    if (str2 == null)
+                    if (part == null)
                     {
                         break;
                     }
@@ -119,7 +119,7 @@ namespace NorneLin
                     {
                         ms.Flush();
                         ms = new MemoryStream();
-                        string current_xml_file = projectsDir + "\\" + str2;
+                        string current_xml_file = projectsDir + "\\" + part;
                         if (_cryptedOrNot.Checked)
                         {
                             _useNonEncrypt = true;
@@ -174,12 +174,12 @@ namespace NorneLin
                         var assignToPanel = nav.GetAttribute("panel", "");
 
                         // Select all items in GroupId
-                        var subExpr1 = _testProgramDoc.CreateNavigator();
+                        var controlNavigator = _testProgramDoc.CreateNavigator();
                         // The panel name is inserted into the XPath literal as is, so a name
                         // containing an apostrophe breaks the expression.
                         String subExprString = string.Format("/Panels/GroupPanel/GroupId[@panel='{0}']/*", assignToPanel);
-                        var subExprCompile = subExpr1.Compile(subExprString);
-                        var subGroupIterator = subExpr1.Select(subExprCompile);
+                        var subExprCompile = controlNavigator.Compile(subExprString);
+                        var subGroupIterator = controlNavigator.Select(subExprCompile);
 
                         // Count walks a cloned iterator, so subGroupIterator itself still starts
                         // before the first item.
@@ -215,14 +215,14 @@ namespace NorneLin
                             // Select all items in Xml2Load/GroupPanel/GroupId[@panel='PanelName']
                             while (subGroupIterator.MoveNext())
                             {
-                                var nav2 = subGroupIterator.Current.Clone();
-                                var nav2twoelems = nav2.SelectChildren(System.Xml.XPath.XPathNodeType.All);
-                                while (nav2twoelems.MoveNext())
+                                var controlNode = subGroupIterator.Current.Clone();
+                                var childIterator = controlNode.SelectChildren(System.Xml.XPath.XPathNodeType.All);
+                                while (childIterator.MoveNext())
                                 {                                    
 
-                                    var GetXpathNodes = nav2twoelems.Current.Clone();
+                                    var child = childIterator.Current.Clone();
 
-                                    switch (GetXpathNodes.Name)
+                                    switch (child.Name)
                                     {
                                         case "ControlIndex":
                                             groupCounter++;
@@ -463,24 +463,24 @@ namespace NorneLin
                                             }
                                             break;
                                         case "ControlType":
-                                            _controlTypes[groupCounter] = GetXpathNodes.Value;
+                                            _controlTypes[groupCounter] = child.Value;
                                             break;
                                         case "ControlLabels":
-                                            _controlLabels[groupCounter] = GetXpathNodes.Value;
+                                            _controlLabels[groupCounter] = child.Value;
                                             break;
                                         case "ControlText":
-                                            _controlText[groupCounter] = GetXpathNodes.Value;
+                                            _controlText[groupCounter] = child.Value;
                                             break;
                                         case "ControlTag":
-                                            _tag[groupCounter] = GetXpathNodes.Value;
+                                            _tag[groupCounter] = child.Value;
                                             break;
                                         case "ComboDaugthers":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
                                                 // A comma list of daughter names sets how many
                                                 // daughter slots the current main combo gets; for
                                                 // example, "A,B" gives two.
-                                                _comboDaugthers = GetXpathNodes.Value.Split(',');
+                                                _comboDaugthers = child.Value.Split(',');
                                                 // _comboMainIndex is reset to 0 for each group and
                                                 // is not advanced here, so a second main combo in
                                                 // the same group overwrites the first one's data.
@@ -490,7 +490,7 @@ namespace NorneLin
                                             }
                                             break;
                                         case "ControlData":
-                                            if (GetXpathNodes.Value == "FALSE")
+                                            if (child.Value == "FALSE")
                                             {
                                                 break;
                                             }
@@ -502,7 +502,7 @@ namespace NorneLin
                                                 // The main combo's entries are a comma list. "x,y,z"
                                                 // gives three choices, and each daughter then gets
                                                 // three row slots.
-                                                _comboContent[subCounter++] = GetXpathNodes.Value.Split(',');
+                                                _comboContent[subCounter++] = child.Value.Split(',');
                                                 if (!hasDaugthers)
                                                 {
                                                     // Without ComboDaugthers earlier in the group,
@@ -523,7 +523,7 @@ namespace NorneLin
                                                 // split by ','. For example, "1,2;3,4" gives rows
                                                 // {1,2} and {3,4} for main choices 0 and 1. More
                                                 // rows than main choices throws.
-                                                var allRows = GetXpathNodes.Value.Split(';');
+                                                var allRows = child.Value.Split(';');
                                                 for (int j = 0; j < allRows.Length; j++)
                                                 {
                                                     _comboData[_comboMainIndex][currentDaugthers][j] = allRows[j].Split(','); 
@@ -535,9 +535,9 @@ namespace NorneLin
                                             }                                            
                                             break;
                                         case "Dependencies":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
-                                                _comboDepends[groupCounter] = GetXpathNodes.Value; 
+                                                _comboDepends[groupCounter] = child.Value; 
                                             }
                                             else 
                                             {
@@ -545,9 +545,9 @@ namespace NorneLin
                                             }
                                             break;
                                         case "ReadOnly":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
-                                                _textBoxReadOnly[groupCounter] = GetXpathNodes.Value;
+                                                _textBoxReadOnly[groupCounter] = child.Value;
                                             }
                                             else
                                             {
@@ -559,15 +559,15 @@ namespace NorneLin
                                             // "true_small" or "false". Only TRUE, true, DISABLED
                                             // and TRUE_SMALL are recognized, and anything else
                                             // counts as false.
-                                            if (GetXpathNodes.Value == "TRUE" || GetXpathNodes.Value == "true")
+                                            if (child.Value == "TRUE" || child.Value == "true")
                                             {
                                                 _standAlone[groupCounter] = "true";
                                             }
-                                            else if (GetXpathNodes.Value == "DISABLED")
+                                            else if (child.Value == "DISABLED")
                                             {
                                                 _standAlone[groupCounter] = "DISABLED";
                                             }
-                                            else if (GetXpathNodes.Value == "TRUE_SMALL")
+                                            else if (child.Value == "TRUE_SMALL")
                                             {
                                                 _standAlone[groupCounter] = "true_small";
                                             }
@@ -577,9 +577,9 @@ namespace NorneLin
                                             }
                                             break;
                                         case "Execute":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
-                                                _execute[groupCounter] = GetXpathNodes.Value;
+                                                _execute[groupCounter] = child.Value;
                                             }
                                             else
                                             {
@@ -589,9 +589,9 @@ namespace NorneLin
                                             }
                                             break;
                                         case "OutputTag":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
-                                                _outputTag[groupCounter] = GetXpathNodes.Value;
+                                                _outputTag[groupCounter] = child.Value;
                                             }
                                             else
                                             {
@@ -600,9 +600,9 @@ namespace NorneLin
                                             }
                                             break;
                                         case "SerialCommand":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
-                                                _serialCommands[groupCounter] = GetXpathNodes.Value;
+                                                _serialCommands[groupCounter] = child.Value;
                                             }
                                             else
                                             {
@@ -610,9 +610,9 @@ namespace NorneLin
                                             }
                                             break;
                                         case "SerialResponse":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
-                                                _serialResponse[groupCounter] = GetXpathNodes.Value; 
+                                                _serialResponse[groupCounter] = child.Value; 
                                             }
                                             else
                                             {
@@ -620,9 +620,9 @@ namespace NorneLin
                                             }
                                             break;
                                         case "SerialCombo":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
-                                                _comboSerial[groupCounter] = GetXpathNodes.Value;
+                                                _comboSerial[groupCounter] = child.Value;
                                             }
                                             else
                                             {
@@ -630,19 +630,19 @@ namespace NorneLin
                                             }
                                             break;
                                         case "SerialTimeout":
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
                                                 // "Default" and FALSE both take globalSerialTimeout
                                                 // as last set by SetupGlobalSerial, so connecting
                                                 // before loading changes the value used.
-                                                if (GetXpathNodes.Value == "Default")
+                                                if (child.Value == "Default")
                                                 {
                                                     _serialTimeout[groupCounter] = globalSerialTimeout;
                                                 }
                                                 else
                                                 {
                                                     // Non-numeric text throws, which ends the load.
-                                                    _serialTimeout[groupCounter] = Convert.ToInt32(GetXpathNodes.Value);
+                                                    _serialTimeout[groupCounter] = Convert.ToInt32(child.Value);
                                                 }
                                             }
                                             else
@@ -651,9 +651,9 @@ namespace NorneLin
                                             }
                                             break;
                                         case "FormatRule":                                            
-                                            if (GetXpathNodes.Value != "FALSE")
+                                            if (child.Value != "FALSE")
                                             {
-                                                _outputFormats[groupCounter] = GetXpathNodes.Value;
+                                                _outputFormats[groupCounter] = child.Value;
                                             }
                                             else
                                             {
@@ -837,9 +837,9 @@ namespace NorneLin
                 {
                     _serialPort.Open();
                 }
-                catch (Exception ess)
+                catch (Exception ex)
                 {
-                    string error_txt = string.Format("Serial port occupied by other resource or does not exist ({0})", ess.Message);
+                    string error_txt = string.Format("Serial port occupied by other resource or does not exist ({0})", ex.Message);
                     _StatusBarLabelItem.Text = "Serial disconnected...";
                     MessageBox.Show(error_txt);
                     return;
