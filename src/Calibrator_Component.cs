@@ -13,7 +13,7 @@ namespace NorneLin
         /// <summary>
         /// Last reply read. Save nodes parse it.
         /// </summary>
-        private string s = "";
+        private string lastReply = "";
         private int value;
         private int temp;
 
@@ -438,10 +438,10 @@ namespace NorneLin
             {}
 
             sendWithoutText("ITPV");
-            s = readWithoutText();
+            lastReply = readWithoutText();
 
             // readWithoutText returns an empty string on a timeout or any other read error.
-            if (s == string.Empty)
+            if (lastReply == string.Empty)
             {               
                 error("ITP Response Fail \nCheck:\nAre ITP loaded into the phone?\nAre the phone turned on?\nAre the Sepi box green LED on?\notherwise go to help menu");
 
@@ -449,7 +449,7 @@ namespace NorneLin
             }
             else
             {
-                if (!s.Contains(xr.PhoneID))
+                if (!lastReply.Contains(xr.PhoneID))
                 {
                     error("Wrong Model \nCheck:\nAre the correct model seleted?");
 
@@ -477,10 +477,10 @@ namespace NorneLin
             if (tempHeadTitles[2] != null)
                 groupBox3.Text = tempHeadTitles[2];                
 
-            string[] profuktTitle = xr.getVALUES1TITLES;            
-            string[] dubbbelprofuktTitle = xr.getVALUES2TITLES;
-            int[][] profuktMinMax = xr.getVALUES1_Min_Max;
-            int[][] dubbbelprofuktMinMax = xr.getVALUES2_Min_Max;
+            string[] values1Titles = xr.getVALUES1TITLES;            
+            string[] values2Titles = xr.getVALUES2TITLES;
+            int[][] values1MinMax = xr.getVALUES1_Min_Max;
+            int[][] values2MinMax = xr.getVALUES2_Min_Max;
 
             if(xr.PhoneModel != "")
             {
@@ -491,15 +491,15 @@ namespace NorneLin
           
         
             // Title and limit arrays must each have at least four entries.
-            fillInLimitsLabels(LimitsLabel11, profuktTitle[0], profuktMinMax[0]);
-            fillInLimitsLabels(LimitsLabel12, profuktTitle[1], profuktMinMax[1]);
-            fillInLimitsLabels(LimitsLabel13, profuktTitle[2], profuktMinMax[2]);
-            fillInLimitsLabels(LimitsLabel14, profuktTitle[3], profuktMinMax[3]);
+            fillInLimitsLabels(LimitsLabel11, values1Titles[0], values1MinMax[0]);
+            fillInLimitsLabels(LimitsLabel12, values1Titles[1], values1MinMax[1]);
+            fillInLimitsLabels(LimitsLabel13, values1Titles[2], values1MinMax[2]);
+            fillInLimitsLabels(LimitsLabel14, values1Titles[3], values1MinMax[3]);
 
-            fillInLimitsLabels(LimitsLabel21, dubbbelprofuktTitle[0], dubbbelprofuktMinMax[0]);
-            fillInLimitsLabels(LimitsLabel22, dubbbelprofuktTitle[1], dubbbelprofuktMinMax[1]);
-            fillInLimitsLabels(LimitsLabel23, dubbbelprofuktTitle[2], dubbbelprofuktMinMax[2]);
-            fillInLimitsLabels(LimitsLabel24, dubbbelprofuktTitle[3], dubbbelprofuktMinMax[3]);
+            fillInLimitsLabels(LimitsLabel21, values2Titles[0], values2MinMax[0]);
+            fillInLimitsLabels(LimitsLabel22, values2Titles[1], values2MinMax[1]);
+            fillInLimitsLabels(LimitsLabel23, values2Titles[2], values2MinMax[2]);
+            fillInLimitsLabels(LimitsLabel24, values2Titles[3], values2MinMax[3]);
         }
 
         /// <summary>
@@ -697,7 +697,7 @@ namespace NorneLin
                                 case "Send":
                                     {
                                         send(xmlProcessNode.InnerText);
-                                        s = read();
+                                        lastReply = read();
                                         break;
                                     }
 
@@ -708,16 +708,16 @@ namespace NorneLin
                                         if ((isStandard && insideLimits1) || (!isStandard && insideLimits2))
                                         {                                        
                                             send(xmlProcessNode.InnerText);
-                                            s = read();
+                                            lastReply = read();
                                         }
                                         break;
                                     }
 
-                                // Parses s, the reply kept from the last command sent. If that
-                                // send was skipped, s still holds an earlier reply.
+                                // Parses lastReply, the reply kept from the last command sent. If that
+                                // send was skipped, lastReply still holds an earlier reply.
                                 case "Save":
                                     {                                      
-                                        value = findValue(s, Convert.ToInt32(xmlProcessNode.Attributes.GetNamedItem("parameter").InnerText), xmlProcessNode.Attributes.GetNamedItem("type").InnerText);
+                                        value = findValue(lastReply, Convert.ToInt32(xmlProcessNode.Attributes.GetNamedItem("parameter").InnerText), xmlProcessNode.Attributes.GetNamedItem("type").InnerText);
 
                                         checkValue(xmlProcessNode.InnerText, value);
 
@@ -725,7 +725,7 @@ namespace NorneLin
                                     }
 
                                 // The command is built from Text pieces and formatted results. It
-                                // is skipped, leaving s unchanged, once a value of this list's
+                                // is skipped, leaving lastReply unchanged, once a value of this list's
                                 // process has been out of limits.
                                 case "SendVariable":
                                     {
@@ -800,30 +800,30 @@ namespace NorneLin
                                                                             // least significant digit. For example, 0x1234 with
                                                                             // "0-1" sends 0x34 and with "2-3" sends 0x12.
                                                                             int start = Convert.ToInt32(node.Attributes.GetNamedItem("digits").Value.Split('-')[0]);
-                                                                            int stopp = Convert.ToInt32(node.Attributes.GetNamedItem("digits").Value.Split('-')[1]) + 1;
+                                                                            int stop = Convert.ToInt32(node.Attributes.GetNamedItem("digits").Value.Split('-')[1]) + 1;
 
                                                                             // X2 pads to at least two hex digits, so 5 becomes
                                                                             // "05".
-                                                                            string strh = String.Format("{0:X2}", temp);
+                                                                            string hexText = String.Format("{0:X2}", temp);
 
                                                                             // When the value has fewer digits than the range
                                                                             // end, the digits above start are sent. For example,
                                                                             // 0x5A with "1-3" sends 0x5. If it has no digits
                                                                             // from start on, 0x0 is sent.
-                                                                            if (strh.Length < stopp)
+                                                                            if (hexText.Length < stop)
                                                                             {
-                                                                                if (strh.Length <= start)
+                                                                                if (hexText.Length <= start)
                                                                                 {
                                                                                     str += "0x0";
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    str += "0x" + strh.Substring(0, strh.Length - start);
+                                                                                    str += "0x" + hexText.Substring(0, hexText.Length - start);
                                                                                 }
                                                                             }
                                                                             else
                                                                             {
-                                                                                str += "0x" + strh.Substring(strh.Length - stopp, stopp - start);
+                                                                                str += "0x" + hexText.Substring(hexText.Length - stop, stop - start);
                                                                             }
                                                                         }
                                                                         else
@@ -845,7 +845,7 @@ namespace NorneLin
                                             }
                                             
                                             send(str);
-                                            s = read();
+                                            lastReply = read();
                                         }                                        
                                         break;
                                     }
@@ -863,8 +863,8 @@ namespace NorneLin
                                         // it.
                                         int repeat = Convert.ToInt32(xmlProcessNode.Attributes[0].Value);
                                         int waitTime = Convert.ToInt32(xmlProcessNode.Attributes[1].Value);
-                                        double MulType = Convert.ToDouble(xmlProcessNode.Attributes[2].Value);
-                                        int Offset = Convert.ToInt32(xmlProcessNode.Attributes[3].Value);
+                                        double multiplier = Convert.ToDouble(xmlProcessNode.Attributes[2].Value);
+                                        int offset = Convert.ToInt32(xmlProcessNode.Attributes[3].Value);
                                         string[] answerBefore = new string[repeat];
                                         string[] answerAfter = new string[repeat];
 
@@ -907,8 +907,8 @@ namespace NorneLin
                                         // repeat 4 give 36/4 = 9, plus offset 2 gives 11. Times
                                         // 1.5 gives 16.5, which Convert.ToInt32 rounds to even,
                                         // giving 16.
-                                        temp = Convert.ToInt32(temp / repeat) + Offset;
-                                        temp = Convert.ToInt32(temp * MulType);
+                                        temp = Convert.ToInt32(temp / repeat) + offset;
+                                        temp = Convert.ToInt32(temp * multiplier);
 
                                         checkValue(averageNode.InnerText, temp);
 
@@ -1026,9 +1026,6 @@ namespace NorneLin
             int i = 0;
 
             bool isStandard = true;
-
-            string[] profuktTitle = xr.getVALUES1TITLES;
-            string[] dubbbelprofuktTitle = xr.getVALUES2TITLES;
 
             switch (valuenumber)
             {
@@ -1170,24 +1167,24 @@ namespace NorneLin
         /// parsed as hex or dec. It returns -1 when no digits are collected. For example,
         /// "X:12,0x1F OK" with 2 and "hex" gives 31.
         /// </summary>
-        private int findValue(string answer, int selcetedValueNumber, string type)
+        private int findValue(string answer, int selectedValueNumber, string type)
         {
             int valueNumber = 0;
 
-            bool b = true;
-            bool findValue = false;
+            bool beforeColon = true;
+            bool inNumber = false;
             bool valueFound = false;
             string text = "";
 
             foreach (char c in answer)
             {
-                if (b)
+                if (beforeColon)
                 {
                     switch (c)
                     {
                         case ':':
                             {
-                                b = false;
+                                beforeColon = false;
                                 break;
                             }
                     }
@@ -1215,31 +1212,31 @@ namespace NorneLin
                         case 'E':
                         case 'F':
                             text += c;
-                            findValue = true;
+                            inNumber = true;
                             break;
 
                         // The 'x' of a 0x prefix keeps the current number going without being
                         // added. "0x1F" collects as "01F", which still parses to 31.
                         case 'x':
-                            findValue = true;
+                            inNumber = true;
                             break;
 
                         // Any other character closes the current number. The reply's appended "OK"
                         // therefore closes the last one.
                         default:
 
-                            if (findValue)
+                            if (inNumber)
                             {
                                 valueNumber++;
                                 
-                                if (valueNumber == selcetedValueNumber)
+                                if (valueNumber == selectedValueNumber)
                                 {
                                     valueFound = true;
                                 }
                                 else
                                 {
                                     text = "";
-                                    findValue = false;
+                                    inNumber = false;
                                 }
                             }
                             break;
