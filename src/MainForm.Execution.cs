@@ -276,9 +276,9 @@ namespace NorneLin
                     throw new Exception(error);
                 }
                 var mother = control as ComboBoxEx;
-                var index2 = mother.SelectedIndex;
+                var motherIndex = mother.SelectedIndex;
 
-                SetComboValue(Convert.ToString(_comboBoxExes[index].Tag),iValue, index2);
+                SetComboValue(Convert.ToString(_comboBoxExes[index].Tag),iValue, motherIndex);
 
                 ComboExecuteSecondary(index);
             }

@@ -763,10 +763,10 @@ namespace NorneLin
 
             try
             {
-                string[] sa = opFileDlg.FileNames;
+                string[] fileNames = opFileDlg.FileNames;
                 // Each selected file is overwritten in place with its encrypted bytes. If one file
                 // fails, the files already done stay encrypted and the rest are left untouched.
-                foreach (string s in sa)
+                foreach (string fileName in fileNames)
                 {
 
                     encryptor = new Encryptor();
@@ -774,7 +774,7 @@ namespace NorneLin
                     streamOutput = new MemoryStream();
                     byte[] storeStreamInput = null;
                     byte[] storeStreamOutput = null;
-                    inputStream = File.Open(s, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    inputStream = File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
 
                     //Store the chars in the stream into a byte array, unsing the length of the file stream.
                     storeStreamInput = new byte[inputStream.Length];
@@ -796,7 +796,7 @@ namespace NorneLin
                     streamOutput.Read(storeStreamOutput, 0, (int)streamOutput.Length);
 
                     inputStream.Close();
-                    File.WriteAllBytes(s, storeStreamOutput);
+                    File.WriteAllBytes(fileName, storeStreamOutput);
                 }
             }
             catch (Exception ex)
@@ -820,20 +820,20 @@ namespace NorneLin
             opFileDlg.RestoreDirectory = true;
             opFileDlg.Multiselect = true;
             // Remembers the file being processed so the error message can name it.
-            string s2 = "";
+            string currentFile = "";
             if (opFileDlg.ShowDialog() != DialogResult.OK)
                 return;
 
             try
             {
-                string[] s1 = opFileDlg.FileNames;
-                foreach (string s in s1)
+                string[] fileNames = opFileDlg.FileNames;
+                foreach (string fileName in fileNames)
                 {
-                s2 = s;
+                currentFile = fileName;
                     encryptor = new Encryptor();
                     streamInput = new MemoryStream();
                     streamOutput = new MemoryStream();
-                    inputStream = File.Open(s, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    inputStream = File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
 
                     //Store the chars in the stream into a byte array, unsing the lenth of the file stream.
                     byte[] storeStreamInput = new byte[inputStream.Length];
@@ -853,12 +853,12 @@ namespace NorneLin
 
                     inputStream.Close();
                     // The decrypted bytes replace the file content in place.
-                    File.WriteAllBytes(s, storeStreamOutput);
+                    File.WriteAllBytes(fileName, storeStreamOutput);
                 }
             }
             catch (Exception ex)
             {
-                throw new Exception("Failed to decrypt and save file" + ex + " " + s2);
+                throw new Exception("Failed to decrypt and save file" + ex + " " + currentFile);
             }
         }
 
@@ -889,10 +889,10 @@ namespace NorneLin
                 // start the decryption by the private field in the Encryptor class
                 decryptedFile = encryptor.Decrypt(streamInput);
 
-                byte[] sa = new byte[decryptedFile.Length];
+                byte[] plainBytes = new byte[decryptedFile.Length];
                 // This Read leaves the returned stream positioned at its end. A caller reading
                 // from the start must seek back to 0 first.
-                decryptedFile.Read(sa, 0, (int)decryptedFile.Length);
+                decryptedFile.Read(plainBytes, 0, (int)decryptedFile.Length);
                 inputStream.Close();
             }
             catch (Exception ex)

@@ -80,10 +80,10 @@ namespace NorneLin
 
 					str = stringBuilder.ToString();
 					// Trim removes leading and trailing whitespace so the parser sees the root
-					// element first; TrimEnd with an empty array trims whitespace again and leaves
+					// element first; TrimEnd trims whitespace again and leaves
 					// the text unchanged.
 					str = str.Trim();
-					str = str.TrimEnd(new char[0]);
+					str = str.TrimEnd();
 				}
 
 				// DTDs are ignored and no resolver is set, so a DOCTYPE in a loaded file is
@@ -184,25 +184,25 @@ namespace NorneLin
 							LoadAndDecrypt(out memoryStream, streamFrom);
 						}
 
-						using (StreamReader streamReader2 = new StreamReader(memoryStream, Encoding.UTF8))
+						using (StreamReader streamReader = new StreamReader(memoryStream, Encoding.UTF8))
 						{
 							str = "";
-							streamReader2.BaseStream.Position = 0L;
-							int character2;
-							StringBuilder stringBuilder2 = new StringBuilder();
-							while ((character2 = streamReader2.Read()) != 0)
+							streamReader.BaseStream.Position = 0L;
+							int character;
+							StringBuilder stringBuilder = new StringBuilder();
+							while ((character = streamReader.Read()) != 0)
 							{
-								if (character2 == -1)
+								if (character == -1)
 								{
 									break;
 								}
 
-								stringBuilder2.Append((char)character2);
+								stringBuilder.Append((char)character);
 							}
 
-							str = stringBuilder2.ToString();
+							str = stringBuilder.ToString();
 							str = str.Trim();
-							str = str.TrimEnd(new char[0]);
+							str = str.TrimEnd();
 						}
 
 						_testProgramDoc = new XPathDocument(XmlReader.Create(new StringReader(str), readerSettings));
@@ -696,11 +696,11 @@ namespace NorneLin
 								}
 							}
 						}
-						catch (Exception ex3)
+						catch (Exception ex)
 						{
 							// A parse error ends the load with the outer handler's message, so no
 							// panel is built from half-filled entries.
-							Console.WriteLine(ex3.Message);
+							Console.WriteLine(ex.Message);
 							throw;
 						}
 
@@ -735,10 +735,10 @@ namespace NorneLin
 				_dockContainerItemLogic.Selected = true;
 				_dockContainerItemTxRx.Selected = true;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
 				_suspendSerialReadWrite = false;
-				MessageBox.Show("Error: Could not read file from disk. Original error: " + ex2.Message);
+				MessageBox.Show("Error: Could not read file from disk. Original error: " + ex.Message);
 			}
 		}
 	}

@@ -384,8 +384,8 @@ namespace NorneLin
         /// <param name="e"></param>
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
-            string _location = "";
-            string _size = "";
+            string location = "";
+            string size = "";
             // save my DockBar layout 
             _dotNetBarManager.SaveLayout(Assembly.GetExecutingAssembly().Location + ".layout");
 
@@ -397,11 +397,11 @@ namespace NorneLin
             settingsWriter.WriteStartElement("Settings");
             // A minimized window is saved at the place and size it is restored to.
             Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
-            _location = bounds.X.ToString() + ";" + bounds.Y.ToString();
-            _size = bounds.Width.ToString() + ";" + bounds.Height.ToString(); 
+            location = bounds.X.ToString() + ";" + bounds.Y.ToString();
+            size = bounds.Width.ToString() + ";" + bounds.Height.ToString(); 
 
-            settingsWriter.WriteElementString("Location", _location);
-            settingsWriter.WriteElementString("Size", _size);
+            settingsWriter.WriteElementString("Location", location);
+            settingsWriter.WriteElementString("Size", size);
             settingsWriter.WriteEndElement();
             settingsWriter.WriteEndElement();
 
