@@ -89,7 +89,7 @@ namespace NorneLin
             this._buttonItemQuerySerial = new DevComponents.DotNetBar.ButtonItem();
             this._barSerialCommands = new DevComponents.DotNetBar.Bar();
             this._richTextBoxTraceOutput = new RichTextBoxEx();
-            this._irdeTabCtrl = new DevComponents.DotNetBar.TabControl();
+            this._tabControlTxRx = new DevComponents.DotNetBar.TabControl();
             this._tabControlPanelTxRxGSM = new DevComponents.DotNetBar.TabControlPanel();
             this._tabItemTxRxGSM = new DevComponents.DotNetBar.TabItem();
             this._groupPanelGsmTxSettings = new DevComponents.DotNetBar.Controls.GroupPanel();
@@ -213,7 +213,7 @@ namespace NorneLin
             this._tableLayoutPanelBTText = new System.Windows.Forms.TableLayoutPanel();
             this.tabControlPanel6 = new DevComponents.DotNetBar.TabControlPanel();
             this._tabItemIrDA = new DevComponents.DotNetBar.TabItem();
-            this._groupPanelWlanSettings = new DevComponents.DotNetBar.Controls.GroupPanel();
+            this._groupPanelIrda = new DevComponents.DotNetBar.Controls.GroupPanel();
             this._tableLayoutPanelIrda = new System.Windows.Forms.TableLayoutPanel();
             this.tabControlPanel9 = new DevComponents.DotNetBar.TabControlPanel();
             this._GPS = new DevComponents.DotNetBar.TabItem();
@@ -829,14 +829,14 @@ namespace NorneLin
             this._groupPanelWcdmaModes.Size = new System.Drawing.Size(380, 200);
             this._groupPanelWcdmaModes.Text = "WCDMA modes";
             // 
-            // _irdeTabCtrl
+            // _tabControlTxRx
             // 
-            this._irdeTabCtrl.Controls.Add(this._tabControlPanelTxRxGSM);
-            this._irdeTabCtrl.Controls.Add(this._tabControlPanelTxRxGPRS);
-            this._irdeTabCtrl.Controls.Add(this._tabControlPanelTxRxWCDMA);
-            this._irdeTabCtrl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this._irdeTabCtrl.Name = "_irdeTabCtrl";
-            this._irdeTabCtrl.Tabs.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this._tabControlTxRx.Controls.Add(this._tabControlPanelTxRxGSM);
+            this._tabControlTxRx.Controls.Add(this._tabControlPanelTxRxGPRS);
+            this._tabControlTxRx.Controls.Add(this._tabControlPanelTxRxWCDMA);
+            this._tabControlTxRx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this._tabControlTxRx.Name = "_tabControlTxRx";
+            this._tabControlTxRx.Tabs.AddRange(new System.Windows.Forms.ToolStripItem[] {
                         this._tabItemTxRxGSM,
             this._tabItemTxRxGPRS,
             this._tabItemTxRxWCDMA});
@@ -1498,13 +1498,13 @@ namespace NorneLin
             this._tableLayoutPanelIrda.Dock = System.Windows.Forms.DockStyle.Fill;
             this._tableLayoutPanelIrda.Name = "_tableLayoutPanelIrda";
             // 
-            // _groupPanelWlanSettings
+            // _groupPanelIrda
             // 
-            this._groupPanelWlanSettings.Controls.Add(this._tableLayoutPanelIrda);
-            this._groupPanelWlanSettings.Location = new System.Drawing.Point(3, 3);
-            this._groupPanelWlanSettings.Name = "_groupPanelWlanSettings";
-            this._groupPanelWlanSettings.Size = new System.Drawing.Size(560, 300);
-            this._groupPanelWlanSettings.Text = "IrDA";
+            this._groupPanelIrda.Controls.Add(this._tableLayoutPanelIrda);
+            this._groupPanelIrda.Location = new System.Drawing.Point(3, 3);
+            this._groupPanelIrda.Name = "_groupPanelIrda";
+            this._groupPanelIrda.Size = new System.Drawing.Size(560, 300);
+            this._groupPanelIrda.Text = "IrDA";
             // 
             // _GPS
             // 
@@ -1602,7 +1602,7 @@ namespace NorneLin
             // _panelDockContainerTxRx
             // 
             this._panelDockContainerTxRx.AutoScroll = true;
-            this._panelDockContainerTxRx.Controls.Add(this._irdeTabCtrl);
+            this._panelDockContainerTxRx.Controls.Add(this._tabControlTxRx);
             this._panelDockContainerTxRx.Dock = System.Windows.Forms.DockStyle.Fill;
             this._panelDockContainerTxRx.Name = "_panelDockContainerTxRx";
             // 
@@ -1760,7 +1760,7 @@ namespace NorneLin
             // tabControlPanel6
             // 
             this.tabControlPanel6.AutoScroll = true;
-            this.tabControlPanel6.Controls.Add(this._groupPanelWlanSettings);
+            this.tabControlPanel6.Controls.Add(this._groupPanelIrda);
             this.tabControlPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlPanel6.Name = "tabControlPanel6";
             // 

@@ -26,7 +26,7 @@ namespace NorneLin
             if (_standAlone[index].Contains("_small"))
                 {
                     _standAlone[index] = _standAlone[index].Replace("_small", "");
-                    _bar[_textCounter].Width = _globalIoWith;
+                    _bar[_textCounter].Width = _globalIoWidth;
                 }
             else
                 {
@@ -77,7 +77,7 @@ namespace NorneLin
             if (_standAlone[index].Contains("_small"))
             {
                 _standAlone[index] = _standAlone[index].Replace("_small", "");
-                _buttons[_buttonCounter].Size = new System.Drawing.Size(_globalIoWith, 35);
+                _buttons[_buttonCounter].Size = new System.Drawing.Size(_globalIoWidth, 35);
             }
             else
             {

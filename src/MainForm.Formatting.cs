@@ -29,7 +29,7 @@ namespace NorneLin
         string GetExecute(string input)
         {
             string executed;
-            if (!_executioneer.TryGetValue(input, out executed))
+            if (!_executeDict.TryGetValue(input, out executed))
             {
                 string error = string.Format("{0} Does not contain any value if weither to execute a secondary control or not", input);
                 throw new Exception(error);

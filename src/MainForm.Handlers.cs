@@ -547,7 +547,7 @@ namespace NorneLin
             _outputDic.Clear();
             _outputControlDic.Clear();
             _standAloneDict.Clear();
-            _executioneer.Clear();
+            _executeDict.Clear();
             _comboValueDict.Clear();
             _comboSerialDict.Clear();
             _comboDependDict.Clear();
@@ -687,7 +687,7 @@ namespace NorneLin
             _outputControlDic = new Dictionary<string, Control>();
             _outputFormatting = new Dictionary<string, string>();
             _standAloneDict = new Dictionary<string, string>();
-            _executioneer = new Dictionary<string, string>();
+            _executeDict = new Dictionary<string, string>();
             _comboValueDict = new Dictionary<string, string>();
             _comboSerialDict = new Dictionary<string, string>();
             _comboDependDict = new Dictionary<string, string>();

@@ -30,7 +30,7 @@ namespace NorneLin
         private int _rebootTimeout = 5000;
         private int _delayWrite = _trippleDelay;
         private bool _overrideDelayWrite = true;
-        private int _globalIoWith = 90;
+        private int _globalIoWidth = 90;
         private int _comboValue = -1;
 
         private bool _radioNotTriggedInternal = true;
@@ -190,7 +190,7 @@ namespace NorneLin
             _standAloneDict = new Dictionary<string, string>();
 
             // Create the execution dictionary
-            _executioneer = new Dictionary<string, string>();
+            _executeDict = new Dictionary<string, string>();
 
             // Create the value dictionary
             _comboValueDict = new Dictionary<string, string>();
@@ -216,7 +216,7 @@ namespace NorneLin
 
             ifOwner();
 
-            myWrt = new WrtToKeyControl(WriteToKeyControl);
+            _writeToKeyControl = new WrtToKeyControl(WriteToKeyControl);
 
             IsOnlyCalibrations();
 
@@ -529,7 +529,7 @@ namespace NorneLin
                     _outputDic.Add(_tag[i], _outputTag[i]);
                     _outputFormatting.Add(_tag[i], _outputFormats[i]);
                     _standAloneDict.Add(_tag[i], _standAlone[i]);
-                    _executioneer.Add(_tag[i], _execute[i]);
+                    _executeDict.Add(_tag[i], _execute[i]);
                     _comboSerialDict.Add(_tag[i], _comboSerial[i]);
                     _comboDependDict.Add(_tag[i], _comboDepends[i]);
                 }
@@ -636,9 +636,9 @@ namespace NorneLin
             if (_standAlone[index].Contains("_small"))
             {
                 _standAlone[index] = _standAlone[index].Replace("_small", "");
-                // Small radio boxes take the shared width in _globalIoWith, 90 by default, instead
+                // Small radio boxes take the shared width in _globalIoWidth, 90 by default, instead
                 // of the fixed 160.
-                _radioCheckBoxes[_radioCheckBoxesCounter].Size = new System.Drawing.Size(_globalIoWith, 35);
+                _radioCheckBoxes[_radioCheckBoxesCounter].Size = new System.Drawing.Size(_globalIoWidth, 35);
             }
 
             else
@@ -833,8 +833,8 @@ namespace NorneLin
             if (_standAlone[index].Contains("_small"))
             {
                 _standAlone[index] = _standAlone[index].Replace("_small", "");
-                _textBoxes[_textBoxCounter].Size = new System.Drawing.Size(_globalIoWith, 35);
-                _globalCtrlSize = new System.Drawing.Size(_globalIoWith, 35);
+                _textBoxes[_textBoxCounter].Size = new System.Drawing.Size(_globalIoWidth, 35);
+                _globalCtrlSize = new System.Drawing.Size(_globalIoWidth, 35);
             }
 
             else

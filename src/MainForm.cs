@@ -54,7 +54,7 @@ namespace NorneLin
         private DevComponents.DotNetBar.RibbonPanel _ribbonPanel;
         private DevComponents.DotNetBar.RibbonTabItem _ribbonTabItem;
         private DevComponents.DotNetBar.QatCustomizeItem qatCustomizeItem1;
-        private DevComponents.DotNetBar.TabControl _irdeTabCtrl;
+        private DevComponents.DotNetBar.TabControl _tabControlTxRx;
         private DevComponents.DotNetBar.TabControlPanel _tabControlPanelTxRxGSM;
         private DevComponents.DotNetBar.TabItem _tabItemTxRxGSM;
         private DevComponents.DotNetBar.TabControlPanel _tabControlPanelTxRxGPRS;
@@ -172,7 +172,7 @@ namespace NorneLin
         private DevComponents.DotNetBar.TabItem _tabItemBluetooth;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel6;
         private DevComponents.DotNetBar.TabItem _tabItemIrDA;
-        private DevComponents.DotNetBar.Controls.GroupPanel _groupPanelWlanSettings;
+        private DevComponents.DotNetBar.Controls.GroupPanel _groupPanelIrda;
         private System.Windows.Forms.TableLayoutPanel _tableLayoutPanelIrda;
         private DevComponents.DotNetBar.Controls.GroupPanel _groupPanelWcdmaModes;
         private System.Windows.Forms.TableLayoutPanel _tableLayoutPanelWcdmaModes;
@@ -354,7 +354,7 @@ namespace NorneLin
 
          Dictionary<string, string> _standAloneDict = null;
 
-         Dictionary<string, string> _executioneer = null;
+         Dictionary<string, string> _executeDict = null;
 
          Dictionary<string, string> _comboValueDict = null;
 
@@ -434,7 +434,7 @@ namespace NorneLin
 
 
 
-        #region comboIndex2
+        #region comboIndex
 
         /// <summary>
         /// These indices start at 0, and the index arrays stay null until they are allocated.
@@ -451,7 +451,7 @@ namespace NorneLin
 
         private int[] _indexMain = null;
 
-        #endregion comboIndex2
+        #endregion comboIndex
 
         /// <summary>
         /// This stays null until a test program document is loaded.
@@ -464,7 +464,7 @@ namespace NorneLin
         /// </summary>
         private static SerialPort _serialPort;
 
-        WrtToKeyControl myWrt = null;
+        WrtToKeyControl _writeToKeyControl = null;
 
         private bool _owner;
 

@@ -889,7 +889,7 @@ namespace NorneLin
                         // The handler always runs off the UI thread, so Invoke is the path taken.
                         if (_keyPressedOutput.InvokeRequired)
                         {
-                            _keyPressedOutput.Invoke(this.myWrt);
+                            _keyPressedOutput.Invoke(this._writeToKeyControl);
                         }
                     }
                     catch (Exception)
