@@ -312,7 +312,7 @@ namespace NorneLin
                         if (i <= 0 || !_hinderSecondaryExecs)
                         {
                             Control outControl;
-                            GetControlType(strExecute, out outControl);
+                            GetControl(strExecute, out outControl);
                             if (CheckControlType(outControl) == _controlTypeRadio)
                             {
                                 var chkBox =
@@ -351,7 +351,7 @@ namespace NorneLin
                 else
                 {
                     Control outControl;
-                    GetControlType(strExecSecondary, out outControl);
+                    GetControl(strExecSecondary, out outControl);
                     if (CheckControlType(outControl) == _controlTypeRadio)
                     {
                         var chkBox =
@@ -658,7 +658,7 @@ namespace NorneLin
                             foreach (var strExecute in split)
                             {
                                 Control outControl;
-                                GetControlType(strExecute, out outControl);
+                                GetControl(strExecute, out outControl);
                                 if (CheckControlType(outControl) == _controlTypeRadio)
                                 {
                                     var checkText =
@@ -677,7 +677,7 @@ namespace NorneLin
                         else
                         {
                             Control outControl;
-                            GetControlType(strExecSecondary, out outControl);
+                            GetControl(strExecSecondary, out outControl);
                             if (CheckControlType(outControl) == _controlTypeRadio)
                             {
                                 var checkText =

@@ -15,11 +15,9 @@ namespace NorneLin
         /// Looks up the control bound to a key; when none is registered, ctrl comes back null and
         /// nothing is thrown, so callers must cope with a null control.
         /// </summary>
-        void GetControlType(string input, out Control ctrl)
+        void GetControl(string input, out Control ctrl)
         {
-            if (!_outputControlDic.TryGetValue(input, out ctrl))
-            {
-            }
+            _outputControlDic.TryGetValue(input, out ctrl);
         }
 
         /// <summary>
@@ -151,7 +149,7 @@ namespace NorneLin
                             {
                                 result = maxInt;
                                 Control rangeControl;
-                                GetControlType(tag, out rangeControl);
+                                GetControl(tag, out rangeControl);
                                 // The flag is raised before the text is written back, so handlers
                                 // that check it can tell this write from a user edit.
                                 _controlUpdating = true;
@@ -272,7 +270,7 @@ namespace NorneLin
             {
                 // The control may be null if the key is not registered; it is only checked as a
                 // radio-style CheckBoxX.
-                GetControlType(key, out inControl);
+                GetControl(key, out inControl);
 
                 listComVal = GetComboValue(key);
                 // If any listed key has no picked value yet, the command is returned as it was

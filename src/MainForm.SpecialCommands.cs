@@ -39,7 +39,7 @@ namespace NorneLin
             {
                 // The control found for input is used without a null check, so SHOW needs input to
                 // name a known control.
-                Control control; GetControlType(input, out control);
+                Control control; GetControl(input, out control);
                 control.Visible = true;
                 if (send.Contains("WAIT"))
                 {
@@ -117,7 +117,7 @@ namespace NorneLin
             // BGCOLOR
             if (send.Contains("BGCOLOR"))
             {
-                Control control; GetControlType(input, out control);
+                Control control; GetControl(input, out control);
 
                 // successive commands
                 string orig = send;
@@ -171,7 +171,7 @@ namespace NorneLin
                         string controlName = dependent.Replace("{s}", "");
 
                         Control control;
-                        GetControlType(controlName, out control);
+                        GetControl(controlName, out control);
                         if (control != null)
                             control.Visible = true;
                     }
@@ -180,7 +180,7 @@ namespace NorneLin
                         string controlName = dependent.Replace("{h}", "");
 
                         Control control;
-                        GetControlType(controlName, out control);
+                        GetControl(controlName, out control);
                         if (control != null)
                             control.Visible = false;
                     }
@@ -189,7 +189,7 @@ namespace NorneLin
                         // Unlike the marked entries, a toggled entry is not checked for null, so
                         // it has to name a control that exists.
                         Control control;
-                        GetControlType(dependent, out control);
+                        GetControl(dependent, out control);
 
                         if (control.Visible)
                             control.Visible = false;
@@ -279,7 +279,7 @@ namespace NorneLin
                         string controlName = dependent.Replace("{s}", "");
 
                         Control control;
-                        GetControlType(controlName, out control);
+                        GetControl(controlName, out control);
                         control.Visible = true;
                         control.Invalidate();
 
@@ -289,7 +289,7 @@ namespace NorneLin
                         string controlName = dependent.Replace("{h}", "");
 
                         Control control;
-                        GetControlType(controlName, out control);
+                        GetControl(controlName, out control);
                         control.Visible = false;
                     }
                 }
@@ -328,7 +328,7 @@ namespace NorneLin
                         string controlName = dependent.Replace("{s}", "");
 
                         Control control;
-                        GetControlType(controlName, out control);
+                        GetControl(controlName, out control);
                         control.Visible = true;
                         control.Invalidate();
                     }
@@ -337,7 +337,7 @@ namespace NorneLin
                         string controlName = dependent.Replace("{h}", "");
 
                         Control control;
-                        GetControlType(controlName, out control);
+                        GetControl(controlName, out control);
 
                         // For UNSELECT, {h} unticks a check box and leaves its visibility alone.
                         // Controls of any other type are ignored.
@@ -467,7 +467,7 @@ namespace NorneLin
                             string controlName = dependent.Replace("{p}", "");
 
                             Control control;
-                            GetControlType(controlName, out control);
+                            GetControl(controlName, out control);
                             control.Visible = true;
                             control.Invalidate();
 
@@ -479,7 +479,7 @@ namespace NorneLin
                             string controlName = dependent.Replace("{f}", "");
 
                             Control control;
-                            GetControlType(controlName, out control);
+                            GetControl(controlName, out control);
                             control.Visible = false;
                             control.Invalidate();
                         }
@@ -491,7 +491,7 @@ namespace NorneLin
                             string controlName = dependent.Replace("{p}", "");
 
                             Control control;
-                            GetControlType(controlName, out control);
+                            GetControl(controlName, out control);
                             control.Visible = false;
                             control.Invalidate();
 
@@ -503,7 +503,7 @@ namespace NorneLin
                             string controlName = dependent.Replace("{f}", "");
 
                             Control control;
-                            GetControlType(controlName, out control);
+                            GetControl(controlName, out control);
                             control.Visible = true;
                             control.Invalidate();
 
@@ -519,7 +519,7 @@ namespace NorneLin
                             string controlName = dependent.Replace("{b}", "");
 
                             Control control;
-                            GetControlType(controlName, out control);
+                            GetControl(controlName, out control);
                             control.Visible = true;
                             control.Invalidate();
 
@@ -542,7 +542,7 @@ namespace NorneLin
                 // unchanged.
                 string process = send.Replace("FREQTX,", "");
                 string[] freq = process.Split(',');
-                Control control; GetControlType(input, out control);
+                Control control; GetControl(input, out control);
 
                 if (freq.Length == 2)
                 {
@@ -619,7 +619,7 @@ namespace NorneLin
                 // gives 100 * 0.2 + 935.0 = 955.0 Mhz, which is 45 Mhz above the transmit value.
                 string process = send.Replace("FREQRX,", "");
                 string[] freq = process.Split(',');
-                Control control; GetControlType(input, out control);
+                Control control; GetControl(input, out control);
 
                 if (freq.Length == 2)
                 {
@@ -762,8 +762,8 @@ namespace NorneLin
                         {
                             if (targetName != null)
                             {
-                                Control targetControl; GetControlType(targetName, out targetControl);
-                                Control control; GetControlType(dependents, out control);
+                                Control targetControl; GetControl(targetName, out targetControl);
+                                Control control; GetControl(dependents, out control);
 
                                 ComboBoxEx backer = control as ComboBoxEx;
 
@@ -838,7 +838,7 @@ namespace NorneLin
                 Size superSize = new Size(510, 250);
 
                 Control control;
-                GetControlType(process, out control);
+                GetControl(process, out control);
                 string txtOption1 = control.Text;
 
                 TextBoxX item = control as TextBoxX;
@@ -859,7 +859,7 @@ namespace NorneLin
                 string process = send.Replace("NORMALSIZE=", "");
 
                 Control control;
-                GetControlType(process, out control);
+                GetControl(process, out control);
 
                 // NORMALSIZE restores the shared control size and works on any control type, not
                 // only text boxes.
@@ -919,7 +919,7 @@ namespace NorneLin
                     }
 
                     Control control;
-                    GetControlType(outputTag, out control);
+                    GetControl(outputTag, out control);
                     if (control != null)
                         this._keyPressedOutput = control;
                 }
@@ -945,7 +945,7 @@ namespace NorneLin
             // We can't have crosstalk on execution because we're in but not quite in the middle of a previous
             // so we have to defer to the next operation.
             Control inputControl;
-            this.GetControlType(input, out inputControl);
+            this.GetControl(input, out inputControl);
 
             // A button reports leftover command text only while a recursive click is running.
             // Otherwise it always returns false.

@@ -720,7 +720,7 @@ namespace NorneLin
 
             // The argument is not used; the list is whatever ports the system reports at this
             // moment.
-            foreach (string s in SetPortName("COM1"))
+            foreach (string s in GetPortNames("COM1"))
             {
                 _comboBoxExComPortSelection.Items.Add(s);
                 if (_storedSerialPortNumber == s)
@@ -774,7 +774,7 @@ namespace NorneLin
             _comboBoxExSetHandshake.SelectedIndex = 0;
         }
 
-        public static string[] SetPortName(string defaultPortName)
+        public static string[] GetPortNames(string defaultPortName)
         {
             // Available serial ports ...
             string[] ports = System.IO.Ports.SerialPort.GetPortNames();
