@@ -42,10 +42,10 @@ namespace NorneLin
 
             foreach (FileInfo file in files)
             {
-                MemoryStream firstStream = new MemoryStream(File.ReadAllBytes("xmls/" + file.Name));
-                MemoryStream secondStream = encrypt.Decrypt(firstStream);
+                MemoryStream encryptedStream = new MemoryStream(File.ReadAllBytes("xmls/" + file.Name));
+                MemoryStream plainStream = encrypt.Decrypt(encryptedStream);
 
-                doc.Load(secondStream);
+                doc.Load(plainStream);
                 XmlAttributeCollection att = doc.DocumentElement.Attributes;
 
                 if (att.GetNamedItem("xmlID").Value == programId && att.GetNamedItem("phoneID").Value == phoneId)
